@@ -56,7 +56,7 @@ namespace DalnoVo.Utils
             {
                 using (StreamWriter sw = File.CreateText(XmlFile))
                 {
-                    sw.WriteLine(XmlDataSet.GetXml().Replace("<NewDataSet>", "<XmlRoot>"));
+                    sw.WriteLine(XmlDataSet.GetXml().Replace("NewDataSet>", "XmlRoot>"));
                 }
             }            
             XmlTextReader reader = new XmlTextReader(XmlFile);
@@ -1395,7 +1395,7 @@ namespace DalnoVo.Utils
                     {
                         return "无法找到要查找的节点!";
                     }
-                    XmlNodeList xlst = xmlNode.ChildNodes;
+                    XmlNodeList xlst = xmlNode.CloneNode(true).ChildNodes;
                     foreach (XmlElement item in xlst)
                     {
                         if (item.Name == FindElementName)
@@ -1439,7 +1439,7 @@ namespace DalnoVo.Utils
                     {
                         return "无法找到要查找的节点!";
                     }
-                    XmlNodeList xlst = xmlNode.ChildNodes;
+                    XmlNodeList xlst = xmlNode.CloneNode(true).ChildNodes;
                     foreach (XmlElement item in xlst)
                     {
                         if (item.Name == FindElementName)
