@@ -195,7 +195,7 @@ namespace ODD
         public static DataTable GetUserById(bool isInit)
         {
             int code = 0;
-            return Service.GetUserById(ConfigInfo.Ticket, Convert.ToInt32(ConfigInfo.UserId), ConfigInfo.Mac, isInit, ref code);
+            return Service.GetUserById(ConfigInfo.Ticket, Convert.ToInt32(ConfigInfo.UserId), ConfigInfo.Mac, isInit, out code);
         }
 
         //更改在线状态
@@ -208,11 +208,11 @@ namespace ODD
                 frmChatting ct = (frmChatting)(System.Windows.Forms.Control.FromHandle(formChatPtr));
                 if (onlineState == 4)
                 {
-                    ct.Icon = new System.Drawing.Icon(DalnoVo.Utils.Globals.AppPath + "\\Images\\System\\notifys\\Offline.ico");
+                    ct.Icon = new System.Drawing.Icon(DalnoVo.Utils.Globals.AppPath + "/Images/System/notifys/Offline.ico");
                 }
                 else
                 {
-                    ct.Icon = new System.Drawing.Icon(DalnoVo.Utils.Globals.AppPath + "\\Images\\System\\notifys\\Online.ico");
+                    ct.Icon = new System.Drawing.Icon(DalnoVo.Utils.Globals.AppPath + "/Images/System/notifys/Online.ico");
                 }
             }
         }
@@ -239,7 +239,7 @@ namespace ODD
         {
             try
             {
-                string xmlPath = DalnoVo.Utils.Globals.AppPath + "\\XmlFiles\\ChatRecords\\" + chatToId + "CharRecords.xml";
+                string xmlPath = DalnoVo.Utils.Globals.AppPath + "/XmlFiles/ChatRecords/" + chatToId + "CharRecords.xml";
                 System.IO.File.Delete(xmlPath);
             }
             catch 

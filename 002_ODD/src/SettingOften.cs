@@ -11,7 +11,7 @@ namespace ODD
     /// </summary>
     public class SettingOften
     {
-        public static string conficXmlSrc = ConfigInfo.ApplicationPath + "\\XmlFiles\\ODDConfig.xml";
+        public static string conficXmlSrc = ConfigInfo.ApplicationPath + "/XmlFiles/ODDConfig.xml";
 
         #region 是否启用窗体置顶
 

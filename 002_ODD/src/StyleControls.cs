@@ -20,7 +20,7 @@ namespace ODD
             Color bgColor = Color.FromArgb(231, 234, 239);
             try
             {
-                XmlDocument xDoc = DalnoVo.Utils.XmlProvider.GetInstance().XmlDocIni(ConfigInfo.ApplicationPath + "\\Skins\\" + ConfigInfo.SkinsName + ".xml", true);
+                XmlDocument xDoc = DalnoVo.Utils.XmlProvider.GetInstance().XmlDocIni(ConfigInfo.ApplicationPath + "/Skins/" + ConfigInfo.SkinsName + ".xml", true);
                 XmlNode xRoot = null;
                 XmlNode xConf = null;
                 xRoot = xDoc.SelectSingleNode("XmlRoot");
@@ -49,7 +49,7 @@ namespace ODD
             {
                 ConfigInfo.ApplicationPath = Application.StartupPath;
             }
-            XmlDocument xDoc = XmlProvider.GetInstance().XmlDocIni(Globals.AppPath + "\\XmlFiles\\ODDConfig.xml", true);
+            XmlDocument xDoc = XmlProvider.GetInstance().XmlDocIni(Globals.AppPath + "/XmlFiles/ODDConfig.xml", true);
             XmlNode xRoot = null;
             XmlNode xConf = null;
             try
@@ -171,7 +171,7 @@ namespace ODD
 
         }
 
-        public static void StyleButton(Button[] SButton)
+        public static void StyleButton(params Button[] SButton)
         {
             foreach (Button btn in SButton)
             {

@@ -68,13 +68,14 @@ namespace ODD
             //设置窗体位置
             Location = new Point(SystemInformation.WorkingArea.Width - Width - 26, 28);
             ShowForm();
+            ControlsInit();
+            ConfigInfo.CurrentStateChanged += ConfigInfo_Changed;
             Thread _threadMain = new Thread(LoadMainThreadMethod);
             _threadMain.IsBackground = true;
             _threadMain.Start();
             Thread _threadInfo = new Thread(GetUserInfoThread);
             _threadInfo.IsBackground = true;
             _threadInfo.Start();
-            ControlsInit();
             Thread _threadTree = new Thread(CreateUserTreeNode);
             _threadTree.IsBackground = true;
             _threadTree.Start();
@@ -84,7 +85,6 @@ namespace ODD
             Thread threadOnlineStateKeep = new Thread(new ThreadStart(OnlineStateKeep));
             threadOnlineStateKeep.IsBackground = true;
             threadOnlineStateKeep.Start(); 
-            ConfigInfo.CurrentStateChanged += ConfigInfo_Changed;
             NetworkChange.NetworkAvailabilityChanged += NetworkChange_NetworkAvailabilityChanged;
         }
 
@@ -272,7 +272,7 @@ namespace ODD
                     }
                     else
                     {
-                        _nfiMainForm.Icon = new Icon(Globals.AppPath + @"\Images\System\notifys\Null.ico");
+                        _nfiMainForm.Icon = new Icon(Globals.AppPath + @"/Images/System/notifys/Null.ico");
                         if (treeNode != null)
                         {
                             treeNode.Parent.ImageIndex = 0;
@@ -414,7 +414,7 @@ namespace ODD
                         menu.Click += MenuItem_Click;
                         try
                         {
-                            menu.Image = Image.FromFile(@"Images\System\Menus\" + menuInfo.MenuIcon + ".gif");
+                            menu.Image = Image.FromFile(@"Images/System/Menus/" + menuInfo.MenuIcon + ".gif");
                         }
                         catch (Exception)
                         {
@@ -573,7 +573,7 @@ namespace ODD
                     treeNode.Nodes.AddRange(new TreeNode[] { nodeChild });
                     if (!_isInit)
                     {
-                        MessageShow.SoundPlayer(Globals.AppPath + @"\Sounds\" + Globals.SoundGet(Globals.AppPath + @"\XmlFiles\ODDConfig.xml", 2));
+                        MessageShow.SoundPlayer(Globals.AppPath + @"/Sounds/" + Globals.SoundGet(Globals.AppPath + @"/XmlFiles/ODDConfig.xml", 2));
                     }
                 }
             }
@@ -665,7 +665,7 @@ namespace ODD
         /// <param name="treeNode">最近交谈的节点</param>
         private void ChattingRecentSave(TreeNode treeNode)
         {
-            string filePath = Globals.AppPath + @"\XmlFiles\ChattingRecent.xml";
+            string filePath = Globals.AppPath + @"/XmlFiles/ChattingRecent.xml";
             XmlDocument xmlDoc = XmlProvider.GetInstance().XmlDocIni(filePath, true);
             bool isExist = false;
             XmlNode xNodeRoot = null;
@@ -709,7 +709,7 @@ namespace ODD
         {
             if (isChated)
             {
-                string filePath = Globals.AppPath + @"\XmlFiles\ChattingRecent.xml";
+                string filePath = Globals.AppPath + @"/XmlFiles/ChattingRecent.xml";
                 XmlDocument xmlDoc = XmlProvider.GetInstance().XmlDocIni(filePath, true);
                 XmlNode xNodeRoot = null;
                 XmlNode xNode = null;
@@ -877,27 +877,27 @@ namespace ODD
             menuReg.Size = new Size(32, 19);
             menuReg.Name = "Exit";
             menuReg.Size = new Size(152, 22);
-            menuReg.Image = Image.FromFile(@"Images\System\Menus\Exit.gif");
+            menuReg.Image = Image.FromFile(@"Images/System/Menus/Exit.gif");
             menuReg.Text = @"退出";
 
             ToolStripMenuItem menuOffLine = new ToolStripMenuItem();
             menuOffLine.Size = new Size(32, 19);
             menuOffLine.Size = new Size(152, 22);
-            menuOffLine.Image = Image.FromFile(@"Images\System\Menus\OffLine.gif");
+            menuOffLine.Image = Image.FromFile(@"Images/System/Menus/OffLine.gif");
             menuOffLine.Name = "OFFLINE";
             menuOffLine.Text = @"离线";
 
             ToolStripMenuItem menuHideOnline = new ToolStripMenuItem();
             menuHideOnline.Size = new Size(32, 19);
             menuHideOnline.Size = new Size(152, 22);
-            menuHideOnline.Image = Image.FromFile(@"Images\System\Menus\HideOnline.gif");
+            menuHideOnline.Image = Image.FromFile(@"Images/System/Menus/HideOnline.gif");
             menuHideOnline.Name = "HIDEONLINE";
             menuHideOnline.Text = @"隐身";
 
             ToolStripMenuItem menuOnline = new ToolStripMenuItem();
             menuOnline.Size = new Size(32, 19);
             menuOnline.Size = new Size(152, 22);
-            menuOnline.Image = Image.FromFile(@"Images\System\Menus\Online.gif");
+            menuOnline.Image = Image.FromFile(@"Images/System/Menus/Online.gif");
             menuOnline.Name = "ONLINE";
             menuOnline.Text = @"在线";
 
@@ -905,14 +905,14 @@ namespace ODD
             menuViewMessage.Size = new Size(32, 19);
             menuViewMessage.Name = "ViewMessage";
             menuViewMessage.Size = new Size(152, 22);
-            menuViewMessage.Image = Image.FromFile(@"Images\System\Menus\ViewMessages.gif");
+            menuViewMessage.Image = Image.FromFile(@"Images/System/Menus/ViewMessages.gif");
             menuViewMessage.Text = @"查看留言";
 
             ToolStripMenuItem menuChangeUser = new ToolStripMenuItem();
             menuChangeUser.Size = new Size(32, 19);
             menuChangeUser.Name = "ChangeUser";
             menuChangeUser.Size = new Size(152, 22);
-            menuChangeUser.Image = Image.FromFile(@"Images\System\Menus\ChangeUser.gif");
+            menuChangeUser.Image = Image.FromFile(@"Images/System/Menus/ChangeUser.gif");
             menuChangeUser.Text = @"更改用户";//菜单：设置多用户快速登录
 
             //菜单显示集合
@@ -1121,17 +1121,17 @@ namespace ODD
             if (ConfigInfo.CurrentState == 1)
             {
                 sta = "在线";
-                this.Icon = _nodeIcon = new Icon(Globals.AppPath + @"\Images\System\notifys\Online.ico");
+                this.Icon = _nodeIcon = new Icon(Globals.AppPath + @"/Images/System/notifys/Online.ico");
             }
             else if (ConfigInfo.CurrentState == 3)
             {
                 sta = "隐身";
-                this.Icon = _nodeIcon = new Icon(Globals.AppPath + @"\Images\System\notifys\Hide.ico");
+                this.Icon = _nodeIcon = new Icon(Globals.AppPath + @"/Images/System/notifys/Hide.ico");
             }
             else if (ConfigInfo.CurrentState == 4)
             {
                 sta = "离线";
-                this.Icon = _nodeIcon = new Icon(Globals.AppPath + @"\Images\System\notifys\Offline.ico");
+                this.Icon = _nodeIcon = new Icon(Globals.AppPath + @"/Images/System/notifys/Offline.ico");
             }
             _nfiMainForm.Icon = _nodeIcon;
             //显示状态
@@ -1208,7 +1208,7 @@ namespace ODD
         private void ControlsInit()
         {
             InitTaskBarForm();
-            MessageShow.SoundPlayer(Globals.AppPath + @"\Sounds\ODDLogin.wav");
+            MessageShow.SoundPlayer(Globals.AppPath + @"/Sounds/ODDLogin.wav");
             ShowTaskBarForm();
             InitNotifyIcon();
         }
@@ -1221,8 +1221,8 @@ namespace ODD
             string visualPath = Globals.AppPath;//获取路径
 
             _taskBarForm = new TaskBar();
-            _taskBarForm.SetBackgroundBitmap(visualPath + @"\skin.bmp", Color.FromArgb(255, 0, 255));
-            _taskBarForm.SetCloseBitmap(visualPath + @"\close.bmp", Color.FromArgb(255, 0, 255), new Point(123, 6));
+            _taskBarForm.SetBackgroundBitmap(visualPath + @"/skin.bmp", Color.FromArgb(255, 0, 255));
+            _taskBarForm.SetCloseBitmap(visualPath + @"/close.bmp", Color.FromArgb(255, 0, 255), new Point(123, 6));
             _taskBarForm.TitleRectangle = new Rectangle(40, 9, 70, 25);
             _taskBarForm.ContentRectangle = new Rectangle(8, 41, 133, 68);
             _taskBarForm.ContentClick += TaskBarForm_ContentClick;
@@ -1276,7 +1276,7 @@ namespace ODD
         private void InitNotifyIcon()
         {
             _nfiMainForm = new NotifyIcon(components);
-            _nfiMainForm.Icon = new Icon(ConfigInfo.ApplicationPath + @"\Images\System\notifys\Online.ico");
+            _nfiMainForm.Icon = new Icon(ConfigInfo.ApplicationPath + @"/Images/System/notifys/Online.ico");
             _nfiMainForm.Text = @"易展叮当";
             _nfiMainForm.Visible = true;
             _nfiMainForm.DoubleClick += nfiMainForm_DoubleClick;
@@ -1417,7 +1417,7 @@ namespace ODD
             {
                 tsmiSendMsg.Text = @"查看消息";
             }
-            tsmiSendMsg.Image = Image.FromFile(@"Images\System\Menus\SendMessage.gif");
+            tsmiSendMsg.Image = Image.FromFile(@"Images/System/Menus/SendMessage.gif");
             cmsTreeMenu.Items.Add(tsmiSendMsg);
             if (menuType == 1)
             {
@@ -1425,7 +1425,7 @@ namespace ODD
                 tsmiInviteChat.Name = "InviteChatting";
                 tsmiInviteChat.Size = new Size(118, 22);
                 tsmiInviteChat.Text = @"邀请聊天";
-                tsmiInviteChat.Image = Image.FromFile(@"Images\System\Menus\InviteChatting.gif");
+                tsmiInviteChat.Image = Image.FromFile(@"Images/System/Menus/InviteChatting.gif");
                 cmsTreeMenu.Items.Add(tsmiInviteChat);
             }
             // 
@@ -1434,7 +1434,7 @@ namespace ODD
             tsmiVisitInfo.Name = "PersonalInformation";
             tsmiVisitInfo.Size = new Size(118, 22);
             tsmiVisitInfo.Text = @"访客资料";
-            tsmiVisitInfo.Image = Image.FromFile(@"Images\System\Menus\PersonalInformation.gif");
+            tsmiVisitInfo.Image = Image.FromFile(@"Images/System/Menus/PersonalInformation.gif");
             cmsTreeMenu.Items.Add(tsmiVisitInfo);
             // 
             // tsmiVisitInfo
@@ -1444,7 +1444,7 @@ namespace ODD
                 tsmiBrodRecd.Name = "VisitInformation";
                 tsmiBrodRecd.Size = new Size(118, 22);
                 tsmiBrodRecd.Text = @"访问信息";
-                tsmiBrodRecd.Image = Image.FromFile(@"Images\System\Menus\VisitInformation.gif");
+                tsmiBrodRecd.Image = Image.FromFile(@"Images/System/Menus/VisitInformation.gif");
                 cmsTreeMenu.Items.Add(tsmiBrodRecd);
             }
             // 
@@ -1454,7 +1454,7 @@ namespace ODD
             tsmiBrwd.Name = "BrowseRecord";
             tsmiBrwd.Size = new Size(118, 22);
             tsmiBrwd.Text = @"浏览记录";
-            tsmiBrwd.Image = Image.FromFile(@"Images\System\Menus\BrowseRecord.gif");
+            tsmiBrwd.Image = Image.FromFile(@"Images/System/Menus/BrowseRecord.gif");
             cmsTreeMenu.Items.Add(tsmiBrwd); 
             // 
             // tsmiChatRecd
@@ -1462,7 +1462,7 @@ namespace ODD
             tsmiChattRecd.Name = "ChattingRecord";
             tsmiChattRecd.Size = new Size(118, 22);
             tsmiChattRecd.Text = @"聊天记录";
-            tsmiChattRecd.Image = Image.FromFile(@"Images\System\Menus\ViewRecords.gif");
+            tsmiChattRecd.Image = Image.FromFile(@"Images/System/Menus/ViewRecords.gif");
             cmsTreeMenu.Items.Add(tsmiChattRecd);
 
             if (menuType == 2)
@@ -1471,7 +1471,7 @@ namespace ODD
                 tsmiClientDelete.Name = "DeleteClient";
                 tsmiClientDelete.Size = new Size(118, 22);
                 tsmiClientDelete.Text = @"删除客户";
-                tsmiClientDelete.Image = Image.FromFile(@"Images\System\Menus\ClientDelete.gif");
+                tsmiClientDelete.Image = Image.FromFile(@"Images/System/Menus/ClientDelete.gif");
                 cmsTreeMenu.Items.Add(tsmiClientDelete);
             }
             return cmsTreeMenu;

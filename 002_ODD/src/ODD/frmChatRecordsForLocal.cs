@@ -43,7 +43,7 @@ namespace ODD
 
                 ChatRecordsGet();
 
-                wbRecords.Navigate(Globals.AppPath + "\\Blank.html");
+                wbRecords.Navigate(Globals.AppPath + "/Blank.html");
 
                 wbRecords.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(wbRecords_DocumentCompleted);
             }
@@ -126,7 +126,7 @@ namespace ODD
         {
 
             // 完成聊天记录导出
-            string xmlFilePath = Globals.AppPath + @"\XmlFiles\ChatRecords";
+            string xmlFilePath = Globals.AppPath + @"/XmlFiles/ChatRecords";
 
             if (Directory.Exists(xmlFilePath))
             {

@@ -332,9 +332,9 @@ namespace ODD
             }
 
             if (state == "4")
-                this.Icon = new Icon(Globals.AppPath + @"\Images\System\notifys\Offline.ico");
+                this.Icon = new Icon(Globals.AppPath + @"/Images/System/notifys/Offline.ico");
             else
-                this.Icon = new Icon(Globals.AppPath + @"\Images\System\notifys\Online.ico");
+                this.Icon = new Icon(Globals.AppPath + @"/Images/System/notifys/Online.ico");
         }
 
         protected override void Dispose(bool disposing)

@@ -153,7 +153,7 @@ namespace ODD
             {
                 this.PageIndexSet();
                 this.ChatUsersGet();
-                this.wbRecords.Navigate(Globals.AppPath + @"\Blank.html");
+                this.wbRecords.Navigate(Globals.AppPath + @"/Blank.html");
                 this.wbRecords.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(this.wbRecords_DocumentCompleted);
             }
             catch

@@ -22,8 +22,8 @@ namespace ODD
         /// <param name="wbChattingRecords">聊天记录Web控件</param>
         public static void WebBrowseInit(WebBrowser wbChatting, WebBrowser wbChattingRecords)
         {
-            wbChatting.Navigate(Globals.AppPath + "\\Blank.html");
-            wbChattingRecords.Navigate(Globals.AppPath + "\\Blank.html");
+            wbChatting.Navigate(Globals.AppPath + "/Blank.html");
+            wbChattingRecords.Navigate(Globals.AppPath + "/Blank.html");
         }
         #endregion
         /// <summary>
@@ -88,7 +88,7 @@ namespace ODD
             {
 
                 temp = HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">"));
-                temp = temp.Replace("http://s.faces.example/oddface", ConfigInfo.ApplicationPath + "Images\\FaceImages");
+                temp = temp.Replace("http://s.faces.example/oddface", ConfigInfo.ApplicationPath + "Images/FaceImages");
                     docChattingRecords.body.innerHTML += "<font color=green style='font-size:9pt;'>" + ci.NickName + "&nbsp;&nbsp;" + ci.TimeFlag.ToString() +
                         "</font><BR><font color=#800080 style='font-size:11pt;'>" + temp + "</font><BR>";
                     wb.Document.Body.ScrollTop = wb.Document.Body.ScrollRectangle.Top;
@@ -96,7 +96,7 @@ namespace ODD
             }
             if (chatList.Count > 0)
             {
-                MessageShow.SoundPlayer(Globals.AppPath + "\\Sounds\\" + Globals.SoundGet(Globals.AppPath + "\\XmlFiles\\ODDConfig.xml", 3));
+                MessageShow.SoundPlayer(Globals.AppPath + "/Sounds/" + Globals.SoundGet(Globals.AppPath + "/XmlFiles/ODDConfig.xml", 3));
             }
         }
         #region 保存聊天记录
@@ -114,9 +114,9 @@ namespace ODD
                 if (ConfigInfo.RecordSaveType == 0)
                 {
                     //把路径创建好
-                    Globals.DirectoryFind(Globals.AppPath + "\\XmlFiles\\ChatRecords\\", true);
+                    Globals.DirectoryFind(Globals.AppPath + "/XmlFiles/ChatRecords/", true);
                     //文件名
-                    String filename = Globals.AppPath + "\\XmlFiles\\ChatRecords\\" + chatToId.ToString() + "CharRecords.xml";
+                    String filename = Globals.AppPath + "/XmlFiles/ChatRecords/" + chatToId.ToString() + "CharRecords.xml";
                     XmlDocument xd = XmlProvider.GetInstance().XmlDocIni(filename, true);
                     XmlNode xnParent = null;
                     XmlNode xn1 = null;
@@ -177,7 +177,7 @@ namespace ODD
             DataTable dataTable = XmlProvider.GetInstance().CreateDataTable(coumnNameStr);
             try
             {
-                XmlNodeList nodeList = XmlProvider.GetInstance().XmlReadReturnNodes(Globals.AppPath + "\\XmlFiles\\", "ChattingRecent.xml", "ChattingRecent", true);
+                XmlNodeList nodeList = XmlProvider.GetInstance().XmlReadReturnNodes(Globals.AppPath + "/XmlFiles/", "ChattingRecent.xml", "ChattingRecent", true);
                 for (int i = nodeList.Count - 1, j = 0; i >= 0 && j <= 100; j++, i--)
                 {
                     DataRow drNew = dataTable.NewRow();
@@ -215,7 +215,7 @@ namespace ODD
                 "CharMessage,System.String"};
                 dataTable = XmlProvider.GetInstance().CreateDataTable(coumnNameStr);
 
-                string filename = ConfigInfo.ApplicationPath + "\\XmlFiles\\ChatRecords\\" + chatToId.ToString() + "CharRecords.xml";
+                string filename = ConfigInfo.ApplicationPath + "/XmlFiles/ChatRecords/" + chatToId.ToString() + "CharRecords.xml";
                 XmlDocument xd = XmlProvider.GetInstance().XmlDocIni(filename, true);
                 XmlNode xnParent = null;
                 XmlNode xnChild = null;
@@ -320,7 +320,7 @@ namespace ODD
         {
             try
             {
-                String filename = Globals.AppPath + "\\XmlFiles\\ChatRecords\\" + chatToId.ToString() + "CharRecords.xml";
+                String filename = Globals.AppPath + "/XmlFiles/ChatRecords/" + chatToId.ToString() + "CharRecords.xml";
                 System.IO.File.Delete(filename);
             }
             catch

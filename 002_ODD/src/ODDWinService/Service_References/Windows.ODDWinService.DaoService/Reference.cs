@@ -2309,6 +2309,159 @@ namespace ODD.ODDWinService {
             }
         }
     }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18033")]
+    [global::System.SerializableAttribute()]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public partial class MessageInfo {
+        
+        private int messageIdField;
+        
+        private int webIdField;
+        
+        private string messageSubjectField;
+        
+        private string messageContentField;
+        
+        private string clientNameField;
+        
+        private string clientEmailField;
+        
+        private string clientPhoneField;
+        
+        private string clientCompanyNameField;
+        
+        private string clientCompanyAddressField;
+        
+        private string referUrlField;
+        
+        private bool isReadField;
+        
+        private System.DateTime timeFlagField;
+        
+        /// <remarks/>
+        public int MessageId {
+            get {
+                return this.messageIdField;
+            }
+            set {
+                this.messageIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int WebId {
+            get {
+                return this.webIdField;
+            }
+            set {
+                this.webIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string MessageSubject {
+            get {
+                return this.messageSubjectField;
+            }
+            set {
+                this.messageSubjectField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string MessageContent {
+            get {
+                return this.messageContentField;
+            }
+            set {
+                this.messageContentField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ClientName {
+            get {
+                return this.clientNameField;
+            }
+            set {
+                this.clientNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ClientEmail {
+            get {
+                return this.clientEmailField;
+            }
+            set {
+                this.clientEmailField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ClientPhone {
+            get {
+                return this.clientPhoneField;
+            }
+            set {
+                this.clientPhoneField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ClientCompanyName {
+            get {
+                return this.clientCompanyNameField;
+            }
+            set {
+                this.clientCompanyNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ClientCompanyAddress {
+            get {
+                return this.clientCompanyAddressField;
+            }
+            set {
+                this.clientCompanyAddressField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string ReferUrl {
+            get {
+                return this.referUrlField;
+            }
+            set {
+                this.referUrlField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool IsRead {
+            get {
+                return this.isReadField;
+            }
+            set {
+                this.isReadField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime TimeFlag {
+            get {
+                return this.timeFlagField;
+            }
+            set {
+                this.timeFlagField = value;
+            }
+        }
+    }
 }
 
 #pragma warning restore 1591

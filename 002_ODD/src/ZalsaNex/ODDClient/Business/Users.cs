@@ -316,7 +316,7 @@ namespace ODD
 
             ConfigInfo.SkinsName = "ODDSkin" + StyleId;
             ConfigInfo.IsUpdate = true;
-            SkinsNameSet(Globals.AppPath + "\\XmlFiles\\ODDConfig.xml");
+            SkinsNameSet(Globals.AppPath + "/XmlFiles/ODDConfig.xml");
         }
 
         /// <summary>

@@ -346,4 +346,14 @@ namespace ODD
             set { msg = value; }
         }
     }
+    /// <summary>
+    /// 更新类型
+    /// </summary>
+    enum UpdateEnum
+    {
+        State,
+        NickName,
+        PersonalExplanation,
+        Photo
+    }
 }

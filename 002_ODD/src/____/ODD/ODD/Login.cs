@@ -28,7 +28,7 @@ namespace ODD
             };
             dataTable = XmlProvider.GetInstance().CreateDataTable(coumnNameStr);
             //获取节点集
-            XmlNodeList nodeList = XmlProvider.GetInstance().XmlReadReturnNodes(Globals.AppPath + @"\XmlFiles\", "Users.xml", "Users", false);
+            XmlNodeList nodeList = XmlProvider.GetInstance().XmlReadReturnNodes(Globals.AppPath + @"/XmlFiles/", "Users.xml", "Users", false);
             for (int i = 0; nodeList != null && i < nodeList.Count; i++)
             {
                 try
@@ -58,7 +58,7 @@ namespace ODD
         public string GetAutoLoginName()
         {
             String userName = String.Empty;
-            String filename = Globals.AppPath + @"\XmlFiles\ODDConfig.xml";
+            String filename = Globals.AppPath + @"/XmlFiles/ODDConfig.xml";
             XmlDocument xmldoc = XmlProvider.GetInstance().XmlDocIni(filename, true);
             XmlNode xnParent = null;
             XmlNode xn = null;
@@ -97,7 +97,7 @@ namespace ODD
                 int state = ConfigInfo.CurrentState;
                 string stoken = string.Empty;
                 int code = 1;
-                ODDWinService.UserInfo userInfo = Users.LoginJalvaLioDdUserValidate(ConfigInfo.UserName, ConfigInfo.Password, ref code);
+                ODDWinService.UserInfo userInfo = Users.LoginYZhanDdUserValidate(ConfigInfo.UserName, ConfigInfo.Password, out code);
                 ConfigInfo.Mac = Globals.GetMacAddress();
 
                 if (userInfo != null && userInfo.UserId > 0)
@@ -180,7 +180,7 @@ namespace ODD
             string loginPwd = string.Empty;
             if (IsSavePassWord)
                 loginPwd = ConfigInfo.Password;
-            String filename = Globals.AppPath + @"\XmlFiles\Users.xml";
+            String filename = Globals.AppPath + @"/XmlFiles/Users.xml";
             using (DataTable dtUser = GetUserList())
             {
                 for (; i < dtUser.Rows.Count; i++)
@@ -249,7 +249,7 @@ namespace ODD
             }
             try
             {
-                string systempath = Globals.AppPath + @"\XmlFiles\ODDConfig.xml";
+                string systempath = Globals.AppPath + @"/XmlFiles/ODDConfig.xml";
                 XmlDocument xmldoc = XmlProvider.GetInstance().XmlDocIni(systempath, true);
                 XmlNode xnParent = null;
                 XmlNode xn = null;

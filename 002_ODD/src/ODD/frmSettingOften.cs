@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace ODD
+{
+    public partial class frmSettingOften : Form
+    {
+        public frmSettingOften()
+        {
+            InitializeComponent();
+        }
+    }
+}

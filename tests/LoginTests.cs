@@ -1,0 +1,33 @@
+using System.Linq;
+using System.Xml;
+using DalnoVo.Utils;
+using Xunit;
+
+namespace ODD.Tests
+{
+    public class LoginTests : ProgramTest
+    {
+        [Fact]
+        public void SeedAccountLogsIn_WrongPasswordAndDisabledUserAreRefused_UsersXmlKeepsOneEntry()
+        {
+            LogIn("admin", "admin888");
+            Assert.Equal(1, ConfigInfo.UserId);
+            Assert.False(string.IsNullOrEmpty(ConfigInfo.Ticket));
+            Users.UserLogOut();
+            LogIn("admin", "admin888");
+
+            var users = new XmlDocument();
+            users.Load(Globals.AppPath + "/XmlFiles/Users.xml");
+            Assert.Single(users.SelectNodes("XmlRoot/Users/UserName[@UserName='admin']").Cast<XmlNode>());
+
+            ConfigInfo.UserName = "kefu";
+            ConfigInfo.Password = "wrong";
+            Assert.Equal("密码错误！", new Login().UserLogin(false));
+            ConfigInfo.UserName = "nobody";
+            Assert.Equal("用户名或密码错误！", new Login().UserLogin(false));
+            ConfigInfo.UserName = "test";
+            ConfigInfo.Password = "test888";
+            Assert.Equal("此用户暂未启用！", new Login().UserLogin(false));
+        }
+    }
+}
