@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DalnoVo.Utils;
@@ -18,6 +22,8 @@ namespace ODD.Tests
     {
         protected static readonly string RepoRoot = FindRepoRoot();
         protected readonly string StoreFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+        protected readonly List<string> Messages = new List<string>();
+        private System.Windows.Forms.Timer _messageTimer;
 
         protected ProgramTest()
         {
@@ -60,6 +66,64 @@ namespace ODD.Tests
             return done();
         }
 
+        /// <summary>
+        /// From now on answers each message box the program shows with the button so named, keeping its text in Messages.
+        /// </summary>
+        protected void AnswerMessages(string button)
+        {
+            _messageTimer = new System.Windows.Forms.Timer { Interval = 100 };
+            _messageTimer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text == null)
+                        continue;
+                    Messages.Add((string)text.GetValue(form));
+                    form.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                }
+            };
+            _messageTimer.Start();
+        }
+
+        protected DataSet ReadStore()
+        {
+            return UseStore(ds => { });
+        }
+
+        /// <summary>
+        /// Changes the store as the other side of the service would (a visitor's page or message),
+        /// holding the store's lock as the service does.
+        /// </summary>
+        protected DataSet UseStore(Action<DataSet> edit)
+        {
+            for (int tries = 0; ; tries++)
+            {
+                try
+                {
+                    using (var file = new FileStream(StoreFile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+                    {
+                        file.Lock(0, int.MaxValue);
+                        var ds = new DataSet();
+                        ds.ReadXml(file, XmlReadMode.ReadSchema);
+                        ds.AcceptChanges();
+                        edit(ds);
+                        if (ds.HasChanges())
+                        {
+                            file.SetLength(0);
+                            ds.WriteXml(file, XmlWriteMode.WriteSchema);
+                        }
+                        file.Unlock(0, int.MaxValue);
+                        return ds;
+                    }
+                }
+                catch (IOException) when (tries < 100)
+                {
+                    Thread.Sleep(50);
+                }
+            }
+        }
+
         protected static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
@@ -67,6 +131,8 @@ namespace ODD.Tests
 
         public virtual void Dispose()
         {
+            if (_messageTimer != null)
+                _messageTimer.Dispose();
             for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 Application.OpenForms[i].Dispose();
             File.Delete(StoreFile);

@@ -58,6 +58,7 @@ namespace ODD
         public frmMain()
         {
             InitializeComponent();
+            CreateHandle();//先建句柄：Load中启动的线程Invoke时才会回到界面线程(Mono在Load结束后才记录界面线程)
             StyleSet();
         }
 
@@ -68,14 +69,13 @@ namespace ODD
             //设置窗体位置
             Location = new Point(SystemInformation.WorkingArea.Width - Width - 26, 28);
             ShowForm();
-            ControlsInit();
-            ConfigInfo.CurrentStateChanged += ConfigInfo_Changed;
             Thread _threadMain = new Thread(LoadMainThreadMethod);
             _threadMain.IsBackground = true;
             _threadMain.Start();
             Thread _threadInfo = new Thread(GetUserInfoThread);
             _threadInfo.IsBackground = true;
             _threadInfo.Start();
+            ControlsInit();
             Thread _threadTree = new Thread(CreateUserTreeNode);
             _threadTree.IsBackground = true;
             _threadTree.Start();
@@ -85,6 +85,7 @@ namespace ODD
             Thread threadOnlineStateKeep = new Thread(new ThreadStart(OnlineStateKeep));
             threadOnlineStateKeep.IsBackground = true;
             threadOnlineStateKeep.Start(); 
+            ConfigInfo.CurrentStateChanged += ConfigInfo_Changed;
             NetworkChange.NetworkAvailabilityChanged += NetworkChange_NetworkAvailabilityChanged;
         }
 
@@ -222,7 +223,7 @@ namespace ODD
                     if (ConfigInfo.AutoOpen)
                     {
                         Invoke(new CreateUsersTreeDelegate(AutoOpenOpenfrmChattingShow),
-                               tvMainTree.Nodes.Find(treeName, true));
+                               new object[] { tvMainTree.Nodes.Find(treeName, true) });
                     }
                 }
             }
@@ -734,7 +735,7 @@ namespace ODD
             }
             try
             {
-                tvMainTree.Nodes.Remove(treeNode);
+                treeNode.Remove();
             }
             catch (Exception)
             {
@@ -1190,6 +1191,7 @@ namespace ODD
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            FormClosing -= frmMain_FormClosing;//Application.Exit()会再次引发本事件
             try
             {
                 Users.UserLogOut();
@@ -1393,6 +1395,8 @@ namespace ODD
         /// <returns></returns>
         public ContextMenuStrip CreateTreeMenu(int menuType)
         {
+            if (InvokeRequired)//右键菜单须在界面线程创建(Mono下别的线程建的菜单不显示)
+                return (ContextMenuStrip)Invoke(new Func<int, ContextMenuStrip>(CreateTreeMenu), menuType);
             ContextMenuStrip cmsTreeMenu = new ContextMenuStrip();
             ToolStripMenuItem tsmiVisitInfo = new ToolStripMenuItem();
             ToolStripMenuItem tsmiBrodRecd = new ToolStripMenuItem();
@@ -1547,6 +1551,8 @@ namespace ODD
             if (disposing && components != null)
             {
                 components.Dispose();
+                ConfigInfo.CurrentStateChanged -= ConfigInfo_Changed;
+                OnlineStateKeepTimer.Dispose();
             }
             base.Dispose(disposing);
         }
