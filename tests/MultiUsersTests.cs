@@ -1,0 +1,84 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ODD.Tests
+{
+    public class MultiUsersTests : ProgramTest
+    {
+        private readonly frmMultiUsersSetting form;
+        private readonly DataGridView users;
+
+        public MultiUsersTests()
+        {
+            LogIn("admin", "admin888");
+            form = new frmMultiUsersSetting();
+            form.Show();
+            users = Find<DataGridView>(form, "dgvUsers");
+            Assert.True(PumpUntil(() => users.Rows.Count == 2 && Find<TextBox>(form, "txtUserName").Text == "kefu"
+                && Find<TreeView>(form, "tvWebs").Nodes.Count == 2));
+        }
+
+        private string LogInAs(string userName, string password)
+        {
+            ConfigInfo.UserName = userName;
+            ConfigInfo.Password = password;
+            return new Login().UserLogin(false);
+        }
+
+        [Fact]
+        public void CreatedUserLogsIn()
+        {
+            Find<Button>(form, "btnNew").PerformClick();
+            Find<TextBox>(form, "txtUserName").Text = "zhang";
+            Find<TextBox>(form, "txtNickName").Text = "小张";
+            Find<TextBox>(form, "txtPassword").Text = Find<TextBox>(form, "txtPasswordAgain").Text = "zhang888";
+            Find<Button>(form, "btnSave").PerformClick();
+            Assert.True(PumpUntil(() => users.Rows.Count == 3 && Find<TextBox>(form, "txtUserName").ReadOnly));
+            Assert.Equal("小张", Find<TextBox>(form, "txtNickName").Text);
+            Assert.Null(LogInAs("zhang", "zhang888"));
+        }
+
+        [Fact]
+        public void RefusedPasswordPairIsNotStored()
+        {
+            string shown = null;
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+                if (box == null) return;
+                shown = box.Text;
+                box.Close();
+            };
+            closer.Start();
+            Find<TextBox>(form, "txtPassword").Text = "new888";
+            Find<TextBox>(form, "txtPasswordAgain").Text = "new999";
+            Find<Button>(form, "btnPassword").PerformClick();
+            closer.Stop();
+            Assert.Equal("易展叮当", shown);
+            Assert.Equal("", Find<TextBox>(form, "txtPassword").Text);
+            Assert.Null(LogInAs("kefu", "kefu888"));
+        }
+
+        [Fact]
+        public void DisabledUserGetsTheLogInMessage()
+        {
+            Find<CheckBox>(form, "cbxIsEnable").Checked = false;
+            Find<Button>(form, "btnSave").PerformClick();
+            Assert.True(PumpUntil(() => !(bool)users.Rows[0].Cells["IsEnable"].Value));
+            Assert.Equal("此用户暂未启用！", LogInAs("kefu", "kefu888"));
+        }
+
+        [Fact]
+        public void WebSitesOfAUserAreAssigned()
+        {
+            TreeView webs = Find<TreeView>(form, "tvWebs");
+            webs.Nodes["2"].Checked = true;
+            webs.Nodes["1"].Checked = false;
+            Assert.True(PumpUntil(() => Users.UserWebGetByUserId(2).Select(w => w.WebId).SequenceEqual(new[] { 2 })));
+            Find<ComboBox>(form, "cbxWebName").SelectedIndex = 2;
+            Assert.True(PumpUntil(() => users.Rows.Count == 1 && Find<TextBox>(form, "txtUserName").Text == "kefu"));
+        }
+    }
+}
