@@ -30,6 +30,8 @@ namespace ODD
                 switch (name.ToUpper())
                 {
                     case "CHANGEDIALOG"://改变对话状态
+                        new frmDialogChange(Convert.ToInt32(TreeNodeSelected.Name), TreeNodeSelected.Text).Show();
+                        break;
                     case "STOPCHATTING":
                         break;
                     case "PHONECHATTING"://电话呼叫

@@ -307,7 +307,10 @@ namespace ODD
                 if (e.Node.Name != "Chatting" && e.Node.Name != "Online" && e.Node.Name != "Offline" &&
                     e.Node.Name != "ChattingRecent" && e.Node.Name != "Departments")
                 {
-                    _treeNodeSelected = e.Node;
+                    _treeNodeSelected = MainForms.TreeNodeSelected = e.Node;
+                    foreach (ToolStripMenuItem mainMenu in msMainMenu.Items)
+                        foreach (ToolStripItem menu in mainMenu.DropDownItems.Find("ChangeDialog", false))
+                            menu.Enabled = e.Node.ToolTipText == "1";//交谈中的访客可对话转接
                 }
             }
             catch (Exception)
