@@ -171,10 +171,11 @@ namespace ODD
         /// </summary>
         /// <param name="messageId"></param>
         /// <param name="isRead"></param>
-        public static void MessageUpdate(int messageId, bool isRead)
+        /// <param name="updateType">1 置已读标志，2 删除留言</param>
+        public static void MessageUpdate(int messageId, bool isRead, int updateType = 1)
         {
             int code = 0;
-            service.MessageUpdate(ConfigInfo.Ticket, messageId, isRead, 1, ref code);
+            service.MessageUpdate(ConfigInfo.Ticket, messageId, isRead, updateType, ref code);
         }
         #endregion WebService
         #region 设置服务

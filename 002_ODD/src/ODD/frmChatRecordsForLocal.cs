@@ -145,7 +145,7 @@ namespace ODD
 
                             try
                             {
-                                File.Copy(filePath, folderPath + "\\" + filePath.Substring(filePath.LastIndexOf("\\") + 1));
+                                File.Copy(filePath, Path.Combine(folderPath, Path.GetFileName(filePath)));
                             }
                             catch
                             {
@@ -170,7 +170,7 @@ namespace ODD
                             foreach (string filePath in Directory.GetFiles(xmlFilePath))
                             {
 
-                                string filename = filePath.Substring(filePath.LastIndexOf("\\") + 1);
+                                string filename = Path.GetFileName(filePath);
 
                                 filename = filename.Substring(0, filename.IndexOf("CharRecords.xml"));
 
@@ -179,7 +179,7 @@ namespace ODD
 
                                     try
                                     {
-                                        File.Copy(filePath, folderPath + "\\" + filename + "CharRecords.xml");
+                                        File.Copy(filePath, Path.Combine(folderPath, filename + "CharRecords.xml"));
 
                                         MessageShow.ShowMessage("记录另存成功！");
                                     }

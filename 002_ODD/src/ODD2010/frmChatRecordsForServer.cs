@@ -126,7 +126,7 @@ namespace ODD
                     key = table.Rows[i]["VisitorId"].ToString();
                     if (table.Rows[i]["VisitorName"].ToString().Length == 0)
                     {
-                        text = table.Rows[i]["[Guid]"].ToString();
+                        text = table.Rows[i]["Guid"].ToString();
                     }
                     else
                     {

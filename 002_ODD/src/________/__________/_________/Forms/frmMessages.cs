@@ -144,7 +144,7 @@ namespace ODD
             {
                 try
                 {
-                    ODDServices.MessageUpdate(Convert.ToInt32(this.dgvMessages.CurrentRow.Cells[0].Value), true);
+                    ODDServices.MessageUpdate(Convert.ToInt32(this.dgvMessages.CurrentRow.Cells[0].Value), true, 2);
                     this.MessageGet();
                     MessageShow.ShowMessage("删除记录成功");
                 }
