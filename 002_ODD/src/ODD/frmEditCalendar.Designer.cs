@@ -28,14 +28,27 @@ namespace ODD
         /// </summary>
         private void InitializeComponent()
         {
+            this.mcCalendar = new System.Windows.Forms.MonthCalendar();
             this.SuspendLayout();
+            // 
+            // mcCalendar
+            // 
+            this.mcCalendar.Location = new System.Drawing.Point(9, 9);
+            this.mcCalendar.Name = "mcCalendar";
+            this.mcCalendar.TabIndex = 0;
             // 
             // frmEditCalendar
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(300, 200);
+            this.AutoSize = true;
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.ClientSize = new System.Drawing.Size(200, 180);
+            this.Controls.Add(this.mcCalendar);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
             this.Name = "frmEditCalendar";
+            this.Padding = new System.Windows.Forms.Padding(9);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "日历";
             this.ResumeLayout(false);
@@ -43,5 +56,7 @@ namespace ODD
         }
 
         #endregion
+
+        private System.Windows.Forms.MonthCalendar mcCalendar;
     }
 }

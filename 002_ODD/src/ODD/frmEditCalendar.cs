@@ -7,6 +7,15 @@ namespace ODD
         public frmEditCalendar()
         {
             InitializeComponent();
+            StyleSet();
+        }
+
+        /// <summary>
+        /// 样式设置
+        /// </summary>
+        private void StyleSet()
+        {
+            StyleControls.StyleForm(this);
         }
     }
 }
