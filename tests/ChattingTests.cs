@@ -12,33 +12,6 @@ namespace ODD.Tests
 {
     public class ChattingTests : ProgramTest
     {
-        private Timer _answer;
-
-        /// <summary>
-        /// The IE view's document and body (WebBrowser has no document under Mono).
-        /// </summary>
-        private class Doc : mshtml.IHTMLDocument2, mshtml.IHTMLElement
-        {
-            public string innerHTML { get; set; } = "";
-            public mshtml.IHTMLElement body => this;
-            public mshtml.IHTMLSelectionObject selection => null;
-            public string designMode { get; set; }
-        }
-
-        /// <summary>
-        /// From now on every message box is answered with result, so that none blocks the test.
-        /// </summary>
-        private void Answer(DialogResult result)
-        {
-            _answer = new Timer { Interval = 50 };
-            _answer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box != null) box.DialogResult = result;
-            };
-            _answer.Start();
-        }
-
         private static void Set(object form, string field, object value)
         {
             form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
@@ -63,7 +36,7 @@ namespace ODD.Tests
         {
             LogIn("admin", "admin888");
             var chat = new frmChatting("张先生", 1001, "1");
-            Doc input = new Doc(), records = new Doc();
+            HtmlDoc input = new HtmlDoc(), records = new HtmlDoc();
             Set(chat, "doc2", input);
             Set(chat, "docr2", records);
             chat.Show();
@@ -76,7 +49,7 @@ namespace ODD.Tests
             Assert.Empty(ODDServices.ChatGet(1001));
             Assert.Contains("可以先试用吗？", LocalRecords(1001));
 
-            Answer(DialogResult.OK);
+            AnswerMessages("OK");
             input.innerHTML = "&nbsp;<P></P>";
             Find<Button>(chat, "Btn_Send").PerformClick();
             Assert.Equal("可以先试用吗？", LastChat(1001).ChatMessage);
@@ -98,9 +71,9 @@ namespace ODD.Tests
         {
             LogIn("admin", "admin888");
             var chat = new frmChatting("客服小易", 2, "5");
-            Doc input = new Doc { innerHTML = "赵先生的订单交给你了" };
+            HtmlDoc input = new HtmlDoc { innerHTML = "赵先生的订单交给你了" };
             Set(chat, "doc2", input);
-            Set(chat, "docr2", new Doc());
+            Set(chat, "docr2", new HtmlDoc());
             chat.Show();
             Assert.Equal(3, Find<ComboBox>(chat, "cbxDiction").Items.Count);
             Find<Button>(chat, "Btn_Send").PerformClick();
@@ -112,9 +85,9 @@ namespace ODD.Tests
         {
             LogIn("admin", "admin888");
             for (int i = 1; i <= 21; i++)
-                Assert.True(Chatting.SendMessage(1002, "李女士", new Doc { innerHTML = "消息" + i }, new Doc(), 0));
+                Assert.True(Chatting.SendMessage(1002, "李女士", new HtmlDoc { innerHTML = "消息" + i }, new HtmlDoc(), 0));
             var form = new frmChattingRecord(1002);
-            Doc doc = new Doc();
+            HtmlDoc doc = new HtmlDoc();
             Set(form, "doc2", doc);
             form.Show();
             form.GetType().GetMethod("ChattingRecordGet", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
@@ -134,7 +107,7 @@ namespace ODD.Tests
             TextBox text = Find<TextBox>(invite, "txtInviteMessage");
             Assert.True(PumpUntil(() => text.Text == "您好，我是在线客服，需要帮忙吗？"));
 
-            Answer(DialogResult.OK);
+            AnswerMessages("OK");
             text.Text = " ";
             Find<Button>(invite, "btnSend").PerformClick();
             Assert.False(invite.IsDisposed);
@@ -171,16 +144,10 @@ namespace ODD.Tests
             Assert.Equal("客服小易", users.Nodes["2"].Text);
             Assert.False(users.Nodes["2"].Checked);
             users.Nodes["2"].Checked = true;
-            Answer(DialogResult.Yes);
+            AnswerMessages("Yes");
             Find<Button>(transfer, "Btn_DialogChangeCommit").PerformClick();
             Assert.True(transfer.IsDisposed);
             Assert.Equal("2", ODDServices.VisitorMemoGet(1001).Rows[0]["ChangeChatUsers"]);
-        }
-
-        public override void Dispose()
-        {
-            _answer?.Dispose();
-            base.Dispose();
         }
     }
 }

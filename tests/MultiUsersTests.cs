@@ -42,21 +42,11 @@ namespace ODD.Tests
         [Fact]
         public void RefusedPasswordPairIsNotStored()
         {
-            string shown = null;
-            var closer = new Timer { Interval = 100 };
-            closer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-                if (box == null) return;
-                shown = box.Text;
-                box.Close();
-            };
-            closer.Start();
+            AnswerMessages("OK");
             Find<TextBox>(form, "txtPassword").Text = "new888";
             Find<TextBox>(form, "txtPasswordAgain").Text = "new999";
             Find<Button>(form, "btnPassword").PerformClick();
-            closer.Stop();
-            Assert.Equal("易展叮当", shown);
+            Assert.Equal("输入的两次密码不同，请重新输入", Messages.Single());
             Assert.Equal("", Find<TextBox>(form, "txtPassword").Text);
             Assert.Null(LogInAs("kefu", "kefu888"));
         }

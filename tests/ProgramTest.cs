@@ -21,6 +21,17 @@ namespace ODD.Tests
     public abstract class ProgramTest : IDisposable
     {
         protected static readonly string RepoRoot = FindRepoRoot();
+
+        /// <summary>
+        /// The test's own IE document for the HTML views (WebBrowser has no document under Mono): its body is itself.
+        /// </summary>
+        protected class HtmlDoc : mshtml.IHTMLDocument2, mshtml.IHTMLElement
+        {
+            public string innerHTML { get; set; } = "";
+            public mshtml.IHTMLElement body => this;
+            public mshtml.IHTMLSelectionObject selection => null;
+            public string designMode { get; set; }
+        }
         protected readonly string StoreFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
         protected readonly List<string> Messages = new List<string>();
         private System.Windows.Forms.Timer _messageTimer;
@@ -67,7 +78,8 @@ namespace ODD.Tests
         }
 
         /// <summary>
-        /// From now on answers each message box the program shows with the button so named, keeping its text in Messages.
+        /// From now on answers each message box the program shows with the button so named (a box without it
+        /// with its first button), keeping its text in Messages.
         /// </summary>
         protected void AnswerMessages(string button)
         {
@@ -80,7 +92,8 @@ namespace ODD.Tests
                     if (text == null)
                         continue;
                     Messages.Add((string)text.GetValue(form));
-                    form.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                    Button[] buttons = form.Controls.OfType<Button>().ToArray();
+                    (buttons.FirstOrDefault(b => b.Text == button) ?? buttons[0]).PerformClick();
                 }
             };
             _messageTimer.Start();

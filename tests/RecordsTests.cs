@@ -15,17 +15,6 @@ namespace ODD.Tests
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
-        /// The test's own HTML document: its body is itself.
-        /// </summary>
-        private class Doc : IHTMLDocument2, IHTMLElement
-        {
-            public IHTMLElement body { get { return this; } }
-            public IHTMLSelectionObject selection { get { return null; } }
-            public string designMode { get; set; }
-            public string innerHTML { get; set; } = "";
-        }
-
-        /// <summary>
         /// Answers the modal dialogs that open while the test pumps, one answer each, in turn.
         /// </summary>
         private static void Answer(params DialogResult[] answers)
@@ -72,10 +61,10 @@ namespace ODD.Tests
         public void LocalRecords_PageOfSavedChats_ExportCopiesTheSelectedVisitorsFile()
         {
             LogIn("admin", "admin888");
-            var records = new Doc();
+            var records = new HtmlDoc();
             foreach (string text in new[] { "第一句", "第二句" })
-                Assert.True(Chatting.SendMessage(1004, "王经理", new Doc { innerHTML = text }, records, 0));
-            Assert.True(Chatting.SendMessage(1001, "张先生", new Doc { innerHTML = "你好" }, records, 0));
+                Assert.True(Chatting.SendMessage(1004, "王经理", new HtmlDoc { innerHTML = text }, records, 0));
+            Assert.True(Chatting.SendMessage(1001, "张先生", new HtmlDoc { innerHTML = "你好" }, records, 0));
             int pages;
             DataTable page = Chatting.ChatRecordDataSourceGet(1004, 1, out pages);
             Assert.Equal(1, pages);
@@ -109,7 +98,7 @@ namespace ODD.Tests
             Assert.True(PumpUntil(() => tree.Nodes.Count == 3));
             Assert.Equal("6f1c2a40-0004-4c1e-9a55-3d2b1e000004", tree.Nodes["1004"].Text);
 
-            var doc = new Doc();
+            var doc = new HtmlDoc();
             typeof(frmChatRecordsForServer).GetField("doc2", Private).SetValue(form, doc);
             typeof(frmChatRecordsForServer).GetMethod("tvRecordUsers_NodeMouseClick", Private)
                 .Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(tree.Nodes["1004"], MouseButtons.Left, 1, 0, 0) });
