@@ -20,14 +20,9 @@ namespace ODD.Tests
             users.Load(Globals.AppPath + "/XmlFiles/Users.xml");
             Assert.Single(users.SelectNodes("XmlRoot/Users/UserName[@UserName='admin']").Cast<XmlNode>());
 
-            ConfigInfo.UserName = "kefu";
-            ConfigInfo.Password = "wrong";
-            Assert.Equal("密码错误！", new Login().UserLogin(false));
-            ConfigInfo.UserName = "nobody";
-            Assert.Equal("用户名或密码错误！", new Login().UserLogin(false));
-            ConfigInfo.UserName = "test";
-            ConfigInfo.Password = "test888";
-            Assert.Equal("此用户暂未启用！", new Login().UserLogin(false));
+            Assert.Equal("密码错误！", LogInMessage("kefu", "wrong"));
+            Assert.Equal("用户名或密码错误！", LogInMessage("nobody", "wrong"));
+            Assert.Equal("此用户暂未启用！", LogInMessage("test", "test888"));
         }
     }
 }

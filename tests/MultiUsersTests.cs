@@ -19,13 +19,6 @@ namespace ODD.Tests
                 && Find<TreeView>(form, "tvWebs").Nodes.Count == 2));
         }
 
-        private string LogInAs(string userName, string password)
-        {
-            ConfigInfo.UserName = userName;
-            ConfigInfo.Password = password;
-            return new Login().UserLogin(false);
-        }
-
         [Fact]
         public void CreatedUserLogsIn()
         {
@@ -36,7 +29,7 @@ namespace ODD.Tests
             Find<Button>(form, "btnSave").PerformClick();
             Assert.True(PumpUntil(() => users.Rows.Count == 3 && Find<TextBox>(form, "txtUserName").ReadOnly));
             Assert.Equal("小张", Find<TextBox>(form, "txtNickName").Text);
-            Assert.Null(LogInAs("zhang", "zhang888"));
+            Assert.Null(LogInMessage("zhang", "zhang888"));
         }
 
         [Fact]
@@ -48,7 +41,7 @@ namespace ODD.Tests
             Find<Button>(form, "btnPassword").PerformClick();
             Assert.Equal("输入的两次密码不同，请重新输入", Messages.Single());
             Assert.Equal("", Find<TextBox>(form, "txtPassword").Text);
-            Assert.Null(LogInAs("kefu", "kefu888"));
+            Assert.Null(LogInMessage("kefu", "kefu888"));
         }
 
         [Fact]
@@ -57,7 +50,7 @@ namespace ODD.Tests
             Find<CheckBox>(form, "cbxIsEnable").Checked = false;
             Find<Button>(form, "btnSave").PerformClick();
             Assert.True(PumpUntil(() => !(bool)users.Rows[0].Cells["IsEnable"].Value));
-            Assert.Equal("此用户暂未启用！", LogInAs("kefu", "kefu888"));
+            Assert.Equal("此用户暂未启用！", LogInMessage("kefu", "kefu888"));
         }
 
         [Fact]

@@ -58,9 +58,17 @@ namespace ODD.Tests
         /// </summary>
         protected static void LogIn(string userName, string password)
         {
+            Assert.Null(LogInMessage(userName, password));
+        }
+
+        /// <summary>
+        /// Logs in as the program does and returns Login.UserLogin's message (null when logged in).
+        /// </summary>
+        protected static string LogInMessage(string userName, string password)
+        {
             ConfigInfo.UserName = userName;
             ConfigInfo.Password = password;
-            Assert.Null(new Login().UserLogin(false));
+            return new Login().UserLogin(false);
         }
 
         /// <summary>
