@@ -67,6 +67,15 @@ namespace ODD.Tests
         }
 
         [Fact]
+        public void ChatWindowWithoutRecordsViewStillSavesTheUnreadMessages()
+        {
+            LogIn("admin", "admin888");
+            new frmChatting("赵先生", 1006, "1").Show();
+            Assert.True(PumpUntil(() => System.IO.File.Exists(Globals.AppPath + "/XmlFiles/ChatRecords/1006CharRecords.xml")));
+            Assert.Contains("我的订单什么时候发货？", LocalRecords(1006));
+        }
+
+        [Fact]
         public void ColleagueChatShowsOwnPhrasesAndSendsColleagueChat()
         {
             LogIn("admin", "admin888");

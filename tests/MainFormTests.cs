@@ -187,6 +187,7 @@ namespace ODD.Tests
         public void OpeningAChatRecordsItInRecentChatsForTheNextStart()
         {
             ShowMain("admin", "admin888");
+            Assert.True(PumpUntil(() => ConfigInfo.VisitorIdList.Count >= 2));
             ClickNodeMenu(tree.Nodes["Online"].Nodes["1002"], "SendMessage");
             Assert.True(PumpUntil(() => tree.Nodes["ChattingRecent"].Nodes.ContainsKey("1002")));
             Assert.Single(Application.OpenForms.OfType<frmChatting>());

@@ -138,6 +138,7 @@ namespace ODD.Tests
             Assert.Equal(2, x.XmlReadReturnNodes(f).Count);
             Assert.Equal("q", x.XmlReadReturnNodes(f, "G", false)[1].Name);
             Assert.Equal(2, x.XmlReadReturnNodes(dir, "r.xml", "p", true).Count);
+            Assert.Equal(2, x.XmlReadReturnNodes(f, "p", true).Count);
 
             var doc = x.XmlDocIni(f, false);
             var g = doc.SelectSingleNode("XmlRoot/G");

@@ -2258,12 +2258,7 @@ namespace DalnoVo.Utils
                     else
                     {
                         XmlNodeList ChildnodeLists = xmlNode.ChildNodes;
-                        XmlNode NodesNode = null;
-                        foreach (XmlNode ChildnodeList in ChildnodeLists)
-                        {
-                            NodesNode.AppendChild(ChildnodeList);
-                        }
-                        return NodesNode.ChildNodes;
+                        return ChildnodeLists.Item(0).ChildNodes;
                     }
                 }
                 else

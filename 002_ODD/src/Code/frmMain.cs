@@ -566,7 +566,7 @@ namespace ODD
                 int x = 0;
                 if (ConfigInfo.VisitorIdList.Count > 0)
                 {
-                    x = ConfigInfo.VisitorIdList.Count - 1;
+                    x = Math.Min(ConfigInfo.VisitorIdList.Count - 1, treeNode.Nodes.Count);
                 }
                 if (isNodeInsert)
                 {

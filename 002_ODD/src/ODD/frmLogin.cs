@@ -120,7 +120,8 @@ namespace ODD
             lblMessage.Text = string.Empty;
             if (errMessage != null)
             {
-                MessageShow.ShowMessage(errMessage);
+                if (errMessage.Length > 0)
+                    MessageShow.ShowMessage(errMessage);
                 return;
             }
             Hide();

@@ -89,6 +89,7 @@ namespace ODD
 
                 temp = HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">"));
                 temp = temp.Replace("http://s.faces.example/oddface", ConfigInfo.ApplicationPath + "Images/FaceImages");
+                    if (docChattingRecords != null)
                     docChattingRecords.body.innerHTML += "<font color=green style='font-size:9pt;'>" + ci.NickName + "&nbsp;&nbsp;" + ci.TimeFlag.ToString() +
                         "</font><BR><font color=#800080 style='font-size:11pt;'>" + temp + "</font><BR>";
                     if (wb.Document != null)

@@ -24,6 +24,8 @@ namespace DalnoVo.Utils
         {
             if (url == "")
                 Process.Start("iexplore.exe");
+            else if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", url);
             else
                 Process.Start(url);
         }
