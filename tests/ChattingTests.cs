@@ -76,6 +76,33 @@ namespace ODD.Tests
         }
 
         [Fact]
+        public void MarkupInAVisitorsMessageIsCleanedInTheChatAndTheServerRecords_FacesStay()
+        {
+            LogIn("admin", "admin888");
+            ODDServices.ChatCreate(new ChatInfo { ChatFromId = 1001, ChatToId = 1, ChatType = 1,
+                ChatMessage = "看[[img src=http://s.faces.example/oddface/1.gif]][[script]]alert(1)[[/script]]" });
+            HtmlDoc chat = new HtmlDoc(), records = new HtmlDoc();
+            Chatting.ChatGet(ODDServices.ChatGet(1001), chat, new WebBrowser());
+            int pages = 0;
+            Chatting.ChatRecordsGet(ODDServices.ChatGetList(1001, 1, ref pages), records);
+            foreach (HtmlDoc doc in new[] { chat, records })
+            {
+                Assert.DoesNotContain("script", doc.innerHTML);
+                Assert.Contains("1.gif", doc.innerHTML);
+            }
+        }
+
+        [Fact]
+        public void ChatWindowOpensWithItsTitleWhenTheStateLookupFails()
+        {
+            LogIn("admin", "admin888");
+            System.IO.File.Delete(StoreFile);
+            var chat = new frmChatting("张先生", 1001, "1");
+            chat.Show();
+            Assert.Equal("与 张先生(1001) 交谈中", chat.Text);
+        }
+
+        [Fact]
         public void ColleagueChatShowsOwnPhrasesAndSendsColleagueChat()
         {
             LogIn("admin", "admin888");

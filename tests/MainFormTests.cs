@@ -81,12 +81,19 @@ namespace ODD.Tests
             Assert.Equal("管理员 -- 离线", Find<Label>(main, "lblStat").Text);
             MainForms.GetMenuClick("", "Online");
             Assert.True(PumpUntil(() => StoredState(1) == 1));
+
+            File.Delete(StoreFile);
+            MainForms.UpdateOnLineState();
         }
 
         [Fact]
         public void TreeRefreshMovesVisitorsBetweenGroupsAsTheirStatesChange()
         {
             ShowMain("admin", "admin888");
+            ConfigInfo.IsConnectedNet = false;
+            typeof(frmMain).GetMethod("tmrUserTree_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+            PumpUntil(() => false, 500);
+            ConfigInfo.IsConnectedNet = true;
             SetVisitorState(1002, 4);
             SetVisitorState(1004, 2);
             Assert.True(PumpUntil(() => Members(tree.Nodes["Offline"]).Contains("1002") && Members(tree.Nodes["Chatting"]).Length == 3));

@@ -20,6 +20,15 @@ namespace ODD.Tests
         }
 
         [Fact]
+        public void FailedSaveSaysSo()
+        {
+            System.IO.File.Delete(StoreFile);
+            AnswerMessages("OK");
+            Find<Button>(form, "btnSave").PerformClick();
+            Assert.True(PumpUntil(() => Messages.Contains("无法响应,请检查网络或与供应商联系!")));
+        }
+
+        [Fact]
         public void CreatedUserLogsIn()
         {
             Find<Button>(form, "btnNew").PerformClick();

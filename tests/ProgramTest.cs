@@ -150,6 +150,15 @@ namespace ODD.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        /// <summary>
+        /// Raises LinkClicked as a mouse click on the link does.
+        /// </summary>
+        protected static void Click(LinkLabel link)
+        {
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+        }
+
         public virtual void Dispose()
         {
             if (_messageTimer != null)

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DalnoVo.Utils;
 using mshtml;
 using ODD.ODDWinService;
 using Xunit;
@@ -35,6 +36,12 @@ namespace ODD.Tests
             timer.Start();
         }
 
+        private static void Click(Form form, TreeNode node)
+        {
+            form.GetType().GetMethod("tvRecordUsers_NodeMouseClick", Private)
+                .Invoke(form, new object[] { node.TreeView, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+        }
+
         [Fact]
         public void Messages_ReadFilterAndPages_ReadFlagAndDeleteReachTheStore()
         {
@@ -55,6 +62,11 @@ namespace ODD.Tests
             Find<Button>(form, "btnDeleteRecords").PerformClick();
             Assert.True(PumpUntil(() => count.Text == "共21条记录"));
             Assert.Null(ODDServices.MessageGetById(22));
+
+            File.Delete(StoreFile);
+            AnswerMessages("OK");
+            Find<ComboBox>(form, "cbIsRead").SelectedIndex = 0;
+            Assert.True(PumpUntil(() => Messages.Contains("无法响应,请检查网络或与供应商联系!")));
         }
 
         [Fact]
@@ -82,7 +94,22 @@ namespace ODD.Tests
             Answer(DialogResult.No, DialogResult.OK, DialogResult.OK);
             saveAs.PerformClick();
             Assert.Equal(new[] { "1004CharRecords.xml" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+
+            File.WriteAllText(Path.Combine(Globals.AppPath, "XmlFiles", "ChatRecords", "readme.txt"), "");
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Name != "1001" && n.Name != "1004");
+            Answer(DialogResult.No, DialogResult.OK);
+            saveAs.PerformClick();
+            Assert.Single(Directory.GetFiles(folder));
             Directory.Delete(folder, true);
+
+            for (int i = 0; i < 20; i++)
+                Chatting.SendMessage(1004, "王经理", new HtmlDoc { innerHTML = "又一句" }, records, 0);
+            typeof(frmChatRecordsForLocal).GetField("doc2", Private).SetValue(form, new HtmlDoc());
+            Click(form, tree.Nodes["1004"]);
+            Click(Find<LinkLabel>(form, "lblNext"));
+            Assert.Equal("当前页2/2", Find<Label>(form, "lblCurrentPage").Text);
+            Click(form, tree.Nodes["1001"]);
+            Assert.Equal("当前页1/1", Find<Label>(form, "lblCurrentPage").Text);
         }
 
         [Fact]
@@ -100,11 +127,14 @@ namespace ODD.Tests
 
             var doc = new HtmlDoc();
             typeof(frmChatRecordsForServer).GetField("doc2", Private).SetValue(form, doc);
-            typeof(frmChatRecordsForServer).GetMethod("tvRecordUsers_NodeMouseClick", Private)
-                .Invoke(form, new object[] { tree, new TreeNodeMouseClickEventArgs(tree.Nodes["1004"], MouseButtons.Left, 1, 0, 0) });
+            Click(form, tree.Nodes["1004"]);
             Assert.True(PumpUntil(() => Find<Label>(form, "lblCurrentPage").Text == "当前页1/2"));
             Assert.Contains("第19句", doc.innerHTML);
             Assert.DoesNotContain("第20句", doc.innerHTML);
+            Click(Find<LinkLabel>(form, "lblNext"));
+            Assert.True(PumpUntil(() => Find<Label>(form, "lblCurrentPage").Text == "当前页2/2"));
+            Click(form, tree.Nodes["1001"]);
+            Assert.True(PumpUntil(() => Find<Label>(form, "lblCurrentPage").Text == "当前页1/1"));
         }
     }
 }

@@ -176,6 +176,23 @@ namespace ODD.Tests
         }
 
         [Fact]
+        public void WebFormSettingSaysWhenTheServiceFailsAndStaysOpen()
+        {
+            LogIn("admin", "admin888");
+            var form = Open<frmWebFormSetting>("ODDWebFormSetting");
+            ComboBox styles = Find<ComboBox>(form, "cbxClientStyle");
+            Assert.True(PumpUntil(() => styles.SelectedIndex == 0));
+            System.IO.File.Delete(StoreFile);
+            AnswerMessages("OK");
+            Find<ComboBox>(form, "cbxWebName").SelectedIndex = 1;
+            Assert.True(PumpUntil(() => Messages.Count == 1));
+            Find<Button>(form, "btnSave").PerformClick();
+            Assert.True(PumpUntil(() => Messages.Count == 2));
+            Assert.Equal(new[] { "无法响应,请检查网络或与供应商联系!", "网站设置失败，请重试!" }, Messages);
+            Assert.False(form.IsDisposed);
+        }
+
+        [Fact]
         public void EditCalendarShowsToday()
         {
             var form = Open<frmEditCalendar>("EditCalendar");

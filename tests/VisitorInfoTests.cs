@@ -82,14 +82,5 @@ namespace ODD.Tests
             Click(Find<LinkLabel>(record, "lklPre"));
             Assert.True(PumpUntil(() => page.Text == "当前1/2页" && grid.Rows.Count == 10));
         }
-
-        /// <summary>
-        /// Raises LinkClicked as a mouse click on the link does.
-        /// </summary>
-        private static void Click(LinkLabel link)
-        {
-            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-        }
     }
 }

@@ -190,8 +190,17 @@ namespace ODD
         public static void UpdateOnLineState()
         {
             ODD.ODDWinService.ODDWin service = new ODD.ODDWinService.ODDWin();
-            service.UserUpdateState(ConfigInfo.UserId, ConfigInfo.CurrentState);
-            service.Dispose();
+            try
+            {
+                service.UserUpdateState(ConfigInfo.UserId, ConfigInfo.CurrentState);
+            }
+            catch
+            {
+            }
+            finally
+            {
+                service.Dispose();
+            }
         }
         //通过id获取用户信息
         public static DataTable GetUserById(bool isInit)

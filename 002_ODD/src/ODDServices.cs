@@ -42,9 +42,9 @@ namespace ODD
         /// <returns></returns>
         public static DataTable GetVisitorListById(bool isInit)
         {
-            ODDWin service = new ODDWin();
-            return service.GetVisitorListById(ConfigInfo.Ticket, ConfigInfo.UserId,
-                ConfigInfo.Mac, isInit);
+            using (ODDWin service = new ODDWin())
+                return service.GetVisitorListById(ConfigInfo.Ticket, ConfigInfo.UserId,
+                    ConfigInfo.Mac, isInit);
         }
 
         /// <summary>

@@ -198,7 +198,6 @@ namespace ODD
         /// <returns></returns>
         public static bool ChatRoomAutoGet(string XmlPath)
         {
-            ConfigInfo.AutoOpen = !ConfigInfo.AutoOpen;
             try
             {
                 XmlDocument xDoc = DalnoVo.Utils.XmlProvider.GetInstance().XmlDocIni(XmlPath, true);

@@ -114,6 +114,11 @@ namespace ODD
 
         protected void NetworkChange_NetworkAvailabilityChanged(object sender, NetworkAvailabilityEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new NetworkAvailabilityChangedEventHandler(NetworkChange_NetworkAvailabilityChanged), sender, e);
+                return;
+            }
             ConfigInfo.IsConnectedNet = e.IsAvailable;
             tmrUserTree.Enabled = e.IsAvailable;
             OnlineStateKeepTimer.Enabled = e.IsAvailable;
@@ -259,7 +264,7 @@ namespace ODD
         {
             try
             {
-                foreach (string visitorId in ConfigInfo.VisitorIdList)
+                foreach (string visitorId in ConfigInfo.VisitorIdList.ToArray())
                 {
                     TreeNode treeNode = GetNodes(visitorId);
                     if (_isIconShow)
@@ -280,7 +285,8 @@ namespace ODD
                             treeNode.ImageIndex = 0;
                         }
                     }
-                    Invoke(new AutoRefashFrmChattingDelegate(OpenfrmChattingShow), treeNode.Name, treeNode.Text, treeNode.ToolTipText, false);
+                    if (treeNode != null)
+                        Invoke(new AutoRefashFrmChattingDelegate(OpenfrmChattingShow), treeNode.Name, treeNode.Text, treeNode.ToolTipText, false);
                 }
                 _isIconShow = !_isIconShow;
                 if (ConfigInfo.IsUpdate)
@@ -1081,7 +1087,7 @@ namespace ODD
         /// </summary>
         private void GetUserTree()
         {
-            if (!ConfigInfo.IsConnectedNet) { return; }
+            if (!ConfigInfo.IsConnectedNet) { _isCanRead = true; return; }
             try
             {
                 AddUserTreeNodes();

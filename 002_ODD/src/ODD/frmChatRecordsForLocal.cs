@@ -109,6 +109,7 @@ namespace ODD
         private void tvRecordUsers_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             ThisVisitorId = Convert.ToInt32(e.Node.Name);
+            PageIndex = 1;
             ChattingRecordGet();
         }
 
@@ -139,6 +140,7 @@ namespace ODD
                     {
 
                         string folderPath = folderBrowserDialog1.SelectedPath;
+                        bool isSaved = true;
 
                         foreach (string filePath in Directory.GetFiles(xmlFilePath))
                         {
@@ -149,11 +151,11 @@ namespace ODD
                             }
                             catch
                             {
-
+                                isSaved = false;
                             }
                         }
 
-                        MessageShow.ShowMessage("记录另存成功！");
+                        MessageShow.ShowMessage(isSaved ? "记录另存成功！" : "记录另存失败，请重试！");
                     }
 
                 }
@@ -171,6 +173,8 @@ namespace ODD
                             {
 
                                 string filename = Path.GetFileName(filePath);
+                                if (filename.IndexOf("CharRecords.xml") < 0)
+                                    continue;
 
                                 filename = filename.Substring(0, filename.IndexOf("CharRecords.xml"));
 
@@ -185,8 +189,7 @@ namespace ODD
                                     }
                                     catch
                                     { 
-                                    
-                                    
+                                        MessageShow.ShowMessage("记录另存失败，请重试！");
                                     }
 
                                     

@@ -78,7 +78,7 @@ namespace ODD
             {
                 ImeApi.SetIme(this);
 
-                GetChattingState();
+                try { GetChattingState(); } catch { }
 
                 Chatting.WebBrowseInit(this.wbChatting, this.wbChattingRecords);
 
@@ -186,6 +186,7 @@ namespace ODD
                 faceDll.TabIndex = 0;
                 faceDll.FaceClick += new EventHandler(faceDll_FaceClick);
                 this.pnlFace.Controls.Add(faceDll);
+                ResumeLayout();
             }
             catch { }
         }
@@ -250,8 +251,8 @@ namespace ODD
                         instr = "<U>" + instr + "</U>";
                     }
 
-                    outstr.pasteHTML("<font color=" + FontDialog1.Color.Name
-                                        + " size='" + FontDialog1.Font.Size + "'>" + instr + "</font>");
+                    outstr.pasteHTML("<font color=" + ColorTranslator.ToHtml(FontDialog1.Color)
+                                        + " style='font-size:" + FontDialog1.Font.Size + "pt;'>" + instr + "</font>");
                 }
                 catch { }
             }

@@ -58,6 +58,8 @@ namespace ODD
                 }
                 catch
                 {
+                    if (!IsDisposed)
+                        BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
                 }
             });
             thread.IsBackground = true;

@@ -52,6 +52,8 @@ namespace ODD
             }
             catch
             {
+                if (!IsDisposed)
+                    BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
             }
         }
 
@@ -91,6 +93,8 @@ namespace ODD
             }
             catch
             {
+                if (!IsDisposed)
+                    BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
             }
         }
 
@@ -169,6 +173,8 @@ namespace ODD
             }
             catch
             {
+                if (!IsDisposed)
+                    BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("网站设置失败，请重试!"); }));
             }
         }
 

@@ -79,7 +79,11 @@ namespace ODD
             }
             catch
             {
-                this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
+                if (!this.IsDisposed)
+                {
+                    this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
+                    this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
+                }
             }
         }
 
@@ -449,6 +453,7 @@ namespace ODD
         private void tvRecordUsers_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             this.ThisVisitorId = Convert.ToInt32(e.Node.Name);
+            this.PageIndex = 1;
             this.ChatRecordGet();
         }
 

@@ -7,6 +7,7 @@ using System.Data;
 using System.Xml;
 using DalnoVo.Utils;
 using ODD.ODDWinService;
+using Ganss.Xss;
 
 
 namespace ODD
@@ -87,10 +88,10 @@ namespace ODD
             foreach (ChatInfo ci in chatList)
             {
 
-                temp = HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">"));
+                temp = new HtmlSanitizer().Sanitize(HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">")));
                 temp = temp.Replace("http://s.faces.example/oddface", ConfigInfo.ApplicationPath + "Images/FaceImages");
                     if (docChattingRecords != null)
-                    docChattingRecords.body.innerHTML += "<font color=green style='font-size:9pt;'>" + ci.NickName + "&nbsp;&nbsp;" + ci.TimeFlag.ToString() +
+                    docChattingRecords.body.innerHTML += "<font color=green style='font-size:9pt;'>" + HttpUtility.HtmlEncode(ci.NickName) + "&nbsp;&nbsp;" + ci.TimeFlag.ToString() +
                         "</font><BR><font color=#800080 style='font-size:11pt;'>" + temp + "</font><BR>";
                     if (wb.Document != null)
                         wb.Document.Body.ScrollTop = wb.Document.Body.ScrollRectangle.Top;
@@ -272,8 +273,8 @@ namespace ODD
                         dtime = newtime.Substring(0, newtime.IndexOf(' '));
                         doc.body.innerHTML += "<font color='#000080'><B>日期:" + dtime + "</B><br><hr color='#000080'></font>";
                     }
-                    doc.body.innerHTML += "<font color=green style='font-size:9pt;'>" + ci.NickName + "&nbsp;&nbsp;" + newtime +
-                        "</font><br><font color=#800080 style='font-size:11pt;'>" + HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">")) +
+                    doc.body.innerHTML += "<font color=green style='font-size:9pt;'>" + HttpUtility.HtmlEncode(ci.NickName) + "&nbsp;&nbsp;" + newtime +
+                        "</font><br><font color=#800080 style='font-size:11pt;'>" + new HtmlSanitizer().Sanitize(HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">"))) +
                         "</font><br><br>";
                 }
                 catch { }
@@ -305,7 +306,7 @@ namespace ODD
                             dtime = time.Substring(0, time.IndexOf(' '));
                             doc.body.innerHTML += "<font color='#000080'><B>日期:" + dtime + "</B><br><hr color='#000080'></font>";
                         }
-                        doc.body.innerHTML += "<font color=green style='font-size:9pt;'>" + dt.Rows[i][2].ToString() + "&nbsp;&nbsp;" + time +
+                        doc.body.innerHTML += "<font color=green style='font-size:9pt;'>" + HttpUtility.HtmlEncode(dt.Rows[i][2].ToString()) + "&nbsp;&nbsp;" + time +
                              "</font><br><font color=#800080 style='font-size:11pt;'>" + dt.Rows[i][5].ToString() +
                              "</font><br><br>";
                     }

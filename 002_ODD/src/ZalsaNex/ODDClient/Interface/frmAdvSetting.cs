@@ -76,7 +76,7 @@ namespace ODD
             foreach (WebInfo webInfo in ListCompany)
             {
                 cbx_WebId.Items.Add(webInfo.WebId);
-                cbx_WebName.Items.Add(webInfo.WebId);
+                cbx_WebName.Items.Add(webInfo.WebName);
             }
 
             if (ListCompany.Count > 0)
@@ -135,7 +135,7 @@ namespace ODD
         {
             cbx_WebId.SelectedIndex = cbx_WebName.SelectedIndex;
             WebId = Convert.ToInt32(cbx_WebId.SelectedItem);
-            WebNameGet();
+            WebBrowserNavigateSet();
         }
     }
 }

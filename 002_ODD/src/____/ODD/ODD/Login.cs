@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml;
 using DalnoVo.Utils;
 using System.Windows.Forms;
@@ -36,7 +38,7 @@ namespace ODD
                     DataRow drNew = dataTable.NewRow();
                     XmlElement mytest = (XmlElement)nodeList[i];
                     drNew["UserName"] = mytest.Attributes[0].Value;
-                    drNew["Password"] = mytest.Attributes[1].Value;
+                    drNew["Password"] = mytest.Attributes[1].Value.Length == 0 ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(mytest.Attributes[1].Value), null, DataProtectionScope.CurrentUser));
                     drNew["RememberPassword"] = Convert.ToBoolean(mytest.Attributes[2].Value);
                     drNew["HideLogin"] = Convert.ToBoolean(mytest.Attributes[3].Value);
                     drNew["RecordSaveType"] = Convert.ToInt16(mytest.Attributes[4].Value);
@@ -179,7 +181,7 @@ namespace ODD
             Boolean Isexist = false;//假设这是第一次登陆
             string loginPwd = string.Empty;
             if (IsSavePassWord)
-                loginPwd = ConfigInfo.Password;
+                loginPwd = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(ConfigInfo.Password), null, DataProtectionScope.CurrentUser));
             String filename = Globals.AppPath + @"/XmlFiles/Users.xml";
             using (DataTable dtUser = GetUserList())
             {

@@ -185,6 +185,11 @@ namespace ODD
             }
             catch
             {
+                if (!this.IsDisposed)
+                {
+                    this.BeginInvoke(new MethodInvoker(HideLoadingForm));
+                    this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
+                }
             }
         }
 
@@ -259,8 +264,12 @@ namespace ODD
             }
             catch
             {
-                MethodInvoker invoker2 = new MethodInvoker(this.HideLoadingForm);
-                this.BeginInvoke(invoker2);
+                if (!this.IsDisposed)
+                {
+                    MethodInvoker invoker2 = new MethodInvoker(this.HideLoadingForm);
+                    this.BeginInvoke(invoker2);
+                    this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
+                }
             }
         }
 
