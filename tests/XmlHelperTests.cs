@@ -79,6 +79,7 @@ namespace ODD.Tests
             Assert.Equal("new", Node(f, "XmlRoot/Users/Note").InnerText);
 
             Assert.Equal("修改节点成功", x.XmlUpdateElement(dir, "u.xml", "Users", "Note", "Memo"));
+            Assert.Equal("无法找到要查找的节点的子节点!", x.XmlUpdateElement(f, "Users", "None", "Memo"));
             Assert.Null(Node(f, "XmlRoot/Users/Note"));
             Assert.NotNull(Node(f, "XmlRoot/Users/Memo"));
         }
@@ -132,6 +133,8 @@ namespace ODD.Tests
             Assert.Equal("H", all.Rows[3]["XmlNode"]);
             Assert.Equal(3, x.XmlReadRetrunDataTable(f, "G", false).Rows.Count);
             Assert.Equal("z", x.XmlReadRetrunDataTable(dir, "r.xml", "p", true).Rows[2]["XmlInnerText"]);
+            Assert.Equal("y", x.XmlReadRetrunDataTable(f, "q", true).Rows[0]["XmlInnerText"]);
+            Assert.Equal("y", x.XmlReadRetrunDataTable(dir, "r.xml", "q", true).Rows[0]["XmlInnerText"]);
             var one = x.XmlReadRetrunDataTable(dir, "r.xml", "G", "q");
             Assert.Equal("y", one.Rows[0]["XmlInnerText"]);
 
@@ -139,6 +142,11 @@ namespace ODD.Tests
             Assert.Equal("q", x.XmlReadReturnNodes(f, "G", false)[1].Name);
             Assert.Equal(2, x.XmlReadReturnNodes(dir, "r.xml", "p", true).Count);
             Assert.Equal(2, x.XmlReadReturnNodes(f, "p", true).Count);
+            Assert.Equal("z", x.XmlReadReturnNodes(f, "p", true)[1].InnerText);
+            Make("e.xml", "<XmlRoot />");
+            Assert.Empty(x.XmlReadReturnNodes(dir, "e.xml", "p", true));
+            Assert.Equal("q", x.XmlReadReturnNodes(f, "G", "q")[0].Name);
+            Assert.Equal("q", x.XmlReadReturnNodes(dir, "r.xml", "G", "q")[0].Name);
 
             var doc = x.XmlDocIni(f, false);
             var g = doc.SelectSingleNode("XmlRoot/G");
@@ -167,7 +175,8 @@ namespace ODD.Tests
                 + "<Email emailType=\"pop\"><Host>pop.x</Host></Email></Config>";
             File.WriteAllText(f, xml, Encoding.UTF8);
             Assert.Equal(xml, x.XmlFileReader(f));
-            Assert.Equal("<?xml version=\"1.0\" encoding=\"utf-8\" ?> ", x.XmlFileReader(dir + "none.xml"));
+            Assert.Equal("<?xml version=\"1.0\" encoding=\"utf-8\" ?> <XmlRoot />", x.XmlFileReader(dir + "none.xml"));
+            Assert.Equal("", x.XMLGet(dir + "none.xml", "smtp", "Host"));
             Assert.Equal("邮件", x.XMLGet(f, "smtp", "Host"));
             Assert.Equal("pop.x", x.XMLGet(f, "pop", "Host"));
             Assert.Equal("", x.XMLGet(f, "imap", "Host"));

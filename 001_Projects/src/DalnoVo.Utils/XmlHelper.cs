@@ -38,8 +38,14 @@ namespace DalnoVo.Utils
             reader.XmlResolver = null;
 
             XmlDocument doc = new XmlDocument();
-            doc.Load(reader);
-            reader.Close();
+            try
+            {
+                doc.Load(reader);
+            }
+            finally
+            {
+                reader.Close();
+            }
 
             return doc;
         }
@@ -64,8 +70,14 @@ namespace DalnoVo.Utils
             reader.XmlResolver = null;
             
             XmlDocument doc = new XmlDocument();
-            doc.Load(reader);
-            reader.Close();
+            try
+            {
+                doc.Load(reader);
+            }
+            finally
+            {
+                reader.Close();
+            }
             return doc;
         }
 
@@ -868,6 +880,10 @@ namespace DalnoVo.Utils
                                 return "无法找到要查找的节点!";
                             }
                             xmlHasXE = XmlNodeHasXmlElement(xmlFindNode, ChildElementName);//寻找节点下节点
+                            if (xmlHasXE == null)
+                            {
+                                return "无法找到要查找的节点的子节点!";
+                            }
                             XmlElement xmlHasXENew = XmlNodeHasXmlElement(xmlDoc, xmlFindNode, NewChildElement);//如果未找到新节点则创建在父节点
                             xmlFindNode.ReplaceChild(xmlHasXENew, xmlHasXE);//替换节点
                             xmlDoc.Save(XmlFilePath + XmlFileName);
@@ -2212,7 +2228,7 @@ namespace DalnoVo.Utils
                                 }
                                 else
                                 {
-                                    break;
+                                    continue;
                                 }
                             }
                         }
@@ -2257,8 +2273,7 @@ namespace DalnoVo.Utils
                     }
                     else
                     {
-                        XmlNodeList ChildnodeLists = xmlNode.ChildNodes;
-                        return ChildnodeLists.Item(0).ChildNodes;
+                        return xmlNode.SelectNodes("*/" + FindElementName);
                     }
                 }
                 else
@@ -2337,7 +2352,7 @@ namespace DalnoVo.Utils
                                 }
                                 else
                                 {
-                                    break;
+                                    continue;
                                 }
                             }
                         }
@@ -2383,8 +2398,7 @@ namespace DalnoVo.Utils
                     }
                     else
                     {
-                        XmlNodeList ChildnodeLists = xmlNode.ChildNodes;
-                        return ChildnodeLists.Item(0).ChildNodes;
+                        return xmlNode.SelectNodes("*/" + FindElementName);
                     }
                 }
                 else
@@ -2478,7 +2492,7 @@ namespace DalnoVo.Utils
                         {
                             return null;
                         }
-                        return FatherXmlNode.ChildNodes;
+                        return FatherXmlNode.SelectNodes(ChildElementName);
                     }
                     else
                     {
@@ -2577,7 +2591,7 @@ namespace DalnoVo.Utils
                         {
                             return null;
                         }
-                        return FatherXmlNode.ChildNodes;
+                        return FatherXmlNode.SelectNodes(ChildElementName);
                     }
                     else
                     {
@@ -2659,7 +2673,7 @@ namespace DalnoVo.Utils
             }
             else
             {
-                return "<?xml version=\"1.0\" encoding=\"utf-8\" ?> ";
+                return "<?xml version=\"1.0\" encoding=\"utf-8\" ?> <XmlRoot />";
             }
         }
     }

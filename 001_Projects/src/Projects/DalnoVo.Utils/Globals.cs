@@ -75,8 +75,7 @@ namespace DalnoVo.Utils
             if (path.StartsWith("http", StringComparison.OrdinalIgnoreCase))
             {
                 using (WebClient client = new WebClient())
-                using (MemoryStream ms = new MemoryStream(client.DownloadData(path)))
-                    return Image.FromStream(ms);
+                    return Image.FromStream(new MemoryStream(client.DownloadData(path))); //图片使用期间其流须保持打开
             }
             return Image.FromFile(Path.IsPathRooted(path) ? path : Path.Combine(AppPath, path));
         }

@@ -11,7 +11,8 @@ namespace DalnoVo.Utils
         {
             if (_instance == null)
                 lock (lockHelper)
-                    _instance = (IXmlHelper)Activator.CreateInstance(Type.GetType("DalnoVo.Utils.XmlHelper, DalnoVo.Utils", false, true));
+                    if (_instance == null)
+                        _instance = (IXmlHelper)Activator.CreateInstance(Type.GetType("DalnoVo.Utils.XmlHelper, DalnoVo.Utils", false, true));
 
             return _instance;
         }
