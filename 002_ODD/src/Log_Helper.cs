@@ -208,6 +208,7 @@ namespace ODD
             if (!formChatPtr.Equals(IntPtr.Zero))
             {
                 frmChatting ct = (frmChatting)(System.Windows.Forms.Control.FromHandle(formChatPtr));
+                System.Drawing.Icon oldIcon = ct.Icon;
                 if (onlineState == 4)
                 {
                     ct.Icon = new System.Drawing.Icon(DalnoVo.Utils.Globals.AppPath + "/Images/System/notifys/Offline.ico");
@@ -216,6 +217,7 @@ namespace ODD
                 {
                     ct.Icon = new System.Drawing.Icon(DalnoVo.Utils.Globals.AppPath + "/Images/System/notifys/Online.ico");
                 }
+                oldIcon.Dispose();
             }
         }
 

@@ -172,10 +172,13 @@ namespace ODD
         /// <param name="messageId"></param>
         /// <param name="isRead"></param>
         /// <param name="updateType">1 置已读标志，2 删除留言</param>
+        /// <exception cref="System.Exception">服务返回失败码(非0)时</exception>
         public static void MessageUpdate(int messageId, bool isRead, int updateType = 1)
         {
             int code = 0;
             service.MessageUpdate(ConfigInfo.Ticket, messageId, isRead, updateType, ref code);
+            if (code != 0)
+                throw new System.Exception("留言更新失败：" + code);
         }
         #endregion WebService
         #region 设置服务

@@ -26,6 +26,7 @@ namespace ODD
         private int _taskBarType;//系统提示类型
         private static TreeNode _treeNodeSelected;
         private Icon _nodeIcon;
+        private Icon _nullIcon;
         private bool _isIconShow;
         private NotifyIcon _nfiMainForm;//系统托盘控件
         private IContainer components;
@@ -273,7 +274,7 @@ namespace ODD
                     }
                     else
                     {
-                        _nfiMainForm.Icon = new Icon(Globals.AppPath + @"/Images/System/notifys/Null.ico");
+                        _nfiMainForm.Icon = _nullIcon ?? (_nullIcon = new Icon(Globals.AppPath + @"/Images/System/notifys/Null.ico"));
                         if (treeNode != null)
                         {
                             treeNode.Parent.ImageIndex = 0;
@@ -550,6 +551,14 @@ namespace ODD
                 catch (Exception)
                 {
                 }
+            }
+            else
+            {
+                foreach (ToolStripItem item in cmsTreeMenu.Items)
+                {
+                    item.Image.Dispose();
+                }
+                cmsTreeMenu.Dispose();
             }
         }
 
@@ -1555,6 +1564,7 @@ namespace ODD
             {
                 components.Dispose();
                 ConfigInfo.CurrentStateChanged -= ConfigInfo_Changed;
+                NetworkChange.NetworkAvailabilityChanged -= NetworkChange_NetworkAvailabilityChanged;
                 OnlineStateKeepTimer.Dispose();
             }
             base.Dispose(disposing);

@@ -61,6 +61,10 @@ namespace ODD
             }
             catch
             {
+                if (this.IsHandleCreated)
+                {
+                    this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("浏览记录获取失败，请重试！"); }));
+                }
             }
         }
 

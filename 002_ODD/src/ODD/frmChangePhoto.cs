@@ -129,6 +129,10 @@ namespace ODD
             }
             catch
             {
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("头像保存失败，请重试！"); }));
+                }
             }
         }
 

@@ -76,6 +76,7 @@ namespace ODD
             {
                 MethodInvoker hideLoadingForm = new MethodInvoker(HideLoadingForm);
                 this.BeginInvoke(hideLoadingForm);
+                this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("客户列表获取失败，请重试！"); }));
             }
           
         }
@@ -185,6 +186,7 @@ namespace ODD
                                     }
                                     catch
                                     { 
+                                        MessageShow.ShowMessage("记录另存失败！");
                                     
                                     
                                     }

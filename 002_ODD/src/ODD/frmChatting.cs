@@ -271,7 +271,11 @@ namespace ODD
                 myDelegate myDelegate = new myDelegate(this.ChatGet);
                 Invoke(myDelegate, new object[] { ODDServices.ChatGet(ThisVisitorId) });
             }
-            catch { }
+            catch
+            {
+                if (IsHandleCreated)
+                    BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("聊天信息获取失败，请重试！"); }));
+            }
         }
 
         private void ChatGet(object obj)

@@ -43,6 +43,10 @@ namespace ODD
                 }
                 catch
                 {
+                    if (IsHandleCreated)
+                    {
+                        BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("常用语操作失败，请重试！"); }));
+                    }
                 }
             });
             thread.IsBackground = true;

@@ -51,6 +51,10 @@ namespace ODD
             }
             catch
             {
+                if (this.IsHandleCreated)
+                {
+                    this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("客户资料获取失败，请重试！"); }));
+                }
             }
         }
 

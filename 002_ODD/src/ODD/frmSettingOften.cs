@@ -91,6 +91,10 @@ namespace ODD
             }
             catch
             {
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("昵称和个人说明保存失败，请重试！"); }));
+                }
             }
         }
 

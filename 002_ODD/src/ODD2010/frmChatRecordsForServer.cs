@@ -112,6 +112,7 @@ namespace ODD
             catch
             {
                 this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
+                this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("客户列表获取失败，请重试！"); }));
             }
         }
 

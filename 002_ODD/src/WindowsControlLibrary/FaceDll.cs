@@ -70,7 +70,11 @@ namespace WindowsControlLibrary
         {
             _pnlFaces.SuspendLayout();
             while (_pnlFaces.Controls.Count > 0)
+            {
+                Image face = ((PictureBox)_pnlFaces.Controls[0]).Image;
                 _pnlFaces.Controls[0].Dispose();
+                face?.Dispose();
+            }
             DataTable table = (_dataSource != null && _dataSource.Tables.Count > 0) ? _dataSource.Tables[0] : null;
             if (table != null && table.Columns.Contains("FacePath"))
             {

@@ -59,6 +59,9 @@ namespace ODD
 
                 myDelegate d = WebNameGetInit;
                 BeginInvoke(d, Users.UserWebGetByUserId());
+
+                MethodInvoker HideLoading = HideLoadingForm;
+                BeginInvoke(HideLoading);
             }
             catch
             {

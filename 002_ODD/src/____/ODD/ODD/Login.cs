@@ -155,7 +155,7 @@ namespace ODD
             }
             catch (Exception ex)
             {
-                if (ex.Message.IndexOf("由本地系统终止网络连接") > 0)
+                if (ex.Message.IndexOf("由本地系统终止网络连接") >= 0)
                 {
                     errMessage = "网络连接错误，请检查网络！";
                 }

@@ -145,6 +145,10 @@ namespace ODD
                 try
                 {
                     ODDServices.MessageUpdate(Convert.ToInt32(this.dgvMessages.CurrentRow.Cells[0].Value), true, 2);
+                    if (this.dgvMessages.Rows.Count == 1 && this.PageIndex > 1)
+                    {
+                        this.PageIndex--;
+                    }
                     this.MessageGet();
                     MessageShow.ShowMessage("删除记录成功");
                 }
@@ -210,6 +214,10 @@ namespace ODD
             }
             catch
             {
+                if (this.IsHandleCreated)
+                {
+                    this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("留言详情获取失败，请重试！"); }));
+                }
             }
         }
 
