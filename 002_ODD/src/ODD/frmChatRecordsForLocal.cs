@@ -74,8 +74,12 @@ namespace ODD
             }
             catch
             {
-                MethodInvoker hideLoadingForm = new MethodInvoker(HideLoadingForm);
-                this.BeginInvoke(hideLoadingForm);
+                if (!this.IsDisposed)
+                {
+                    MethodInvoker hideLoadingForm = new MethodInvoker(HideLoadingForm);
+                    this.BeginInvoke(hideLoadingForm);
+                    this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("客户列表获取失败，请重试！"); }));
+                }
             }
           
         }

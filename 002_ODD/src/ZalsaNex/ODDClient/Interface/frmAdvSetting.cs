@@ -59,11 +59,17 @@ namespace ODD
 
                 myDelegate d = WebNameGetInit;
                 BeginInvoke(d, Users.UserWebGetByUserId());
+
+                MethodInvoker HideLoading = HideLoadingForm;
+                BeginInvoke(HideLoading);
             }
             catch
             {
-                MethodInvoker HideLoading = HideLoadingForm;
-                BeginInvoke(HideLoading);
+                if (!IsDisposed)
+                {
+                    MethodInvoker HideLoading = HideLoadingForm;
+                    BeginInvoke(HideLoading);
+                }
             }
         }
 
