@@ -558,14 +558,6 @@ namespace ODD
                 {
                 }
             }
-            else
-            {
-                foreach (ToolStripItem item in cmsTreeMenu.Items)
-                {
-                    item.Image.Dispose();
-                }
-                cmsTreeMenu.Dispose();
-            }
         }
 
         /// <summary>
