@@ -74,7 +74,7 @@ namespace ODD
             }
             catch
             {
-                if (!this.IsDisposed)
+                if (this.IsHandleCreated)
                 {
                     MethodInvoker hideLoadingForm = new MethodInvoker(HideLoadingForm);
                     this.BeginInvoke(hideLoadingForm);

@@ -58,7 +58,7 @@ namespace ODD
                 }
                 catch
                 {
-                    if (!IsDisposed)
+                    if (IsHandleCreated)
                         BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
                 }
             });

@@ -52,7 +52,7 @@ namespace ODD
             }
             catch
             {
-                if (!IsDisposed)
+                if (IsHandleCreated)
                     BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
             }
         }
@@ -93,7 +93,7 @@ namespace ODD
             }
             catch
             {
-                if (!IsDisposed)
+                if (IsHandleCreated)
                     BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
             }
         }
@@ -173,7 +173,7 @@ namespace ODD
             }
             catch
             {
-                if (!IsDisposed)
+                if (IsHandleCreated)
                     BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("网站设置失败，请重试!"); }));
             }
         }

@@ -79,7 +79,7 @@ namespace ODD
             }
             catch
             {
-                if (!this.IsDisposed)
+                if (this.IsHandleCreated)
                 {
                     this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
                     this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
@@ -115,7 +115,7 @@ namespace ODD
             }
             catch
             {
-                if (!this.IsDisposed)
+                if (this.IsHandleCreated)
                 {
                     this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
                     this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("客户列表获取失败，请重试！"); }));

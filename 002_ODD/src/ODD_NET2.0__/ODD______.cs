@@ -14,6 +14,8 @@ namespace ODD
 {
     class Chatting
     {
+        private static readonly HtmlSanitizer Sanitizer = new HtmlSanitizer();
+
         #region Web页面初始化
 
         /// <summary>
@@ -88,7 +90,7 @@ namespace ODD
             foreach (ChatInfo ci in chatList)
             {
 
-                temp = new HtmlSanitizer().Sanitize(HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">")));
+                temp = Sanitizer.Sanitize(HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">")));
                 temp = temp.Replace("http://s.faces.example/oddface", ConfigInfo.ApplicationPath + "Images/FaceImages");
                     if (docChattingRecords != null)
                     docChattingRecords.body.innerHTML += "<font color=green style='font-size:9pt;'>" + HttpUtility.HtmlEncode(ci.NickName) + "&nbsp;&nbsp;" + ci.TimeFlag.ToString() +
@@ -274,7 +276,7 @@ namespace ODD
                         doc.body.innerHTML += "<font color='#000080'><B>日期:" + dtime + "</B><br><hr color='#000080'></font>";
                     }
                     doc.body.innerHTML += "<font color=green style='font-size:9pt;'>" + HttpUtility.HtmlEncode(ci.NickName) + "&nbsp;&nbsp;" + newtime +
-                        "</font><br><font color=#800080 style='font-size:11pt;'>" + new HtmlSanitizer().Sanitize(HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">"))) +
+                        "</font><br><font color=#800080 style='font-size:11pt;'>" + Sanitizer.Sanitize(HttpUtility.UrlDecode(ci.ChatMessage.Replace("[[", "<").Replace("]]", ">"))) +
                         "</font><br><br>";
                 }
                 catch { }

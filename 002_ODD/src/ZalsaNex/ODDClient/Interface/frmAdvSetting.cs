@@ -65,7 +65,7 @@ namespace ODD
             }
             catch
             {
-                if (!IsDisposed)
+                if (IsHandleCreated)
                 {
                     MethodInvoker HideLoading = HideLoadingForm;
                     BeginInvoke(HideLoading);

@@ -189,7 +189,7 @@ namespace ODD
             }
             catch
             {
-                if (!this.IsDisposed)
+                if (this.IsHandleCreated)
                 {
                     this.BeginInvoke(new MethodInvoker(HideLoadingForm));
                     this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
@@ -272,7 +272,7 @@ namespace ODD
             }
             catch
             {
-                if (!this.IsDisposed)
+                if (this.IsHandleCreated)
                 {
                     MethodInvoker invoker2 = new MethodInvoker(this.HideLoadingForm);
                     this.BeginInvoke(invoker2);
