@@ -41,7 +41,7 @@ namespace ODD.Tests
             File.Copy(Path.Combine(RepoRoot, "stubs", "ODDWinService", "ODDStore.xml"), StoreFile);
             ODDWin.StorePath = StoreFile;
             Directory.CreateDirectory(Path.Combine(Globals.AppPath, "XmlFiles"));
-            foreach (string file in Directory.GetFiles(Path.Combine(RepoRoot, "002_ODD", "XmlFiles")))
+            foreach (string file in Directory.GetFiles(Path.Combine(RepoRoot, "ODD", "XmlFiles")))
                 File.Copy(file, Path.Combine(Globals.AppPath, "XmlFiles", Path.GetFileName(file)), true);
             string records = Path.Combine(Globals.AppPath, "XmlFiles", "ChatRecords");
             if (Directory.Exists(records))
@@ -171,7 +171,7 @@ namespace ODD.Tests
         private static string FindRepoRoot()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "002_ODD")))
+            while (!Directory.Exists(Path.Combine(dir, "ODD")))
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             return dir;
         }
