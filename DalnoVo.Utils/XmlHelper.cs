@@ -1981,9 +1981,9 @@ namespace DalnoVo.Utils
             dt.Columns.Add(dcId);
             for (int i = 0; i < DataField.Length; i++)
             {
-                string s1 = DataField[i].Split(',')[0];
-                string s2 = DataField[i].Split(',')[1];
-                dt.Columns.Add(s1, Type.GetType(s2));
+                string columnName = DataField[i].Split(',')[0];
+                string typeName = DataField[i].Split(',')[1];
+                dt.Columns.Add(columnName, Type.GetType(typeName));
             }
             return dt;
         }
