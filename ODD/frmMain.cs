@@ -1257,10 +1257,9 @@ namespace ODD
 
         private void ChangeThread()
         {
-            MethodInvoker _change = new MethodInvoker(Change);
             try
             {
-                Invoke(_change);
+                Invoke(new MethodInvoker(Change));
             }
             catch (Exception)
             {
@@ -1269,7 +1268,7 @@ namespace ODD
 
         private void Change()
         {
-            _taskBarForm.Show("", $"欢迎使用易展叮当{System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString()}", 500, 2000, 500);
+            _taskBarForm.Show("", $"欢迎使用易展叮当{Assembly.GetExecutingAssembly().GetName().Version.ToString()}", 500, 2000, 500);
         }
         /// <summary>
         /// TaskBarForm窗体单击事件
@@ -1311,7 +1310,7 @@ namespace ODD
                     TreeNode tn = null;
                     foreach (string visitorId in ConfigInfo.VisitorIdList)
                     {
-                        TreeNode[] newNode = tvMainTree.Nodes.Find(visitorId.ToString(), true);
+                        TreeNode[] newNode = tvMainTree.Nodes.Find(visitorId, true);
                         foreach (TreeNode node in newNode)
                         {
                             if (node.Name == visitorId)
@@ -1543,8 +1542,7 @@ namespace ODD
             switch (m.Msg)
             {
                 case WM_HOTKEY: //收到热键消息
-                    IntPtr ptr = m.WParam;
-                    int id = ptr.ToInt32();
+                    int id = m.WParam.ToInt32();
                     if (id == 100) //100 为热键ID
                     {
                         Show();
