@@ -206,7 +206,7 @@ namespace ODD
         public static DataTable GetUserById(bool isInit)
         {
             int code = 0;
-            return Service.GetUserById(ConfigInfo.Ticket, Convert.ToInt32(ConfigInfo.UserId), ConfigInfo.Mac, isInit, out code);
+            return Service.GetUserById(ConfigInfo.Ticket, ConfigInfo.UserId, ConfigInfo.Mac, isInit, out code);
         }
 
         //更改在线状态
