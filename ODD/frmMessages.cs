@@ -181,11 +181,9 @@ namespace ODD
         {
             try
             {
-                myDelegate delegate2 = new myDelegate(this.MessageInit);
                 object[] parameters = new object[] { ODDServices.MessageGet(this.WebId, this.IsRead, this.PageIndex, this.PageSize, ref this.PageCount) };
-                this.BeginInvoke(delegate2, parameters);
-                MethodInvoker method = new MethodInvoker(HideLoadingForm);
-                this.BeginInvoke(method);
+                this.BeginInvoke(new myDelegate(this.MessageInit), parameters);
+                this.BeginInvoke(new MethodInvoker(HideLoadingForm));
             }
             catch
             {
@@ -213,9 +211,8 @@ namespace ODD
         {
             try
             {
-                MessageInfoGetDelegate delegate2 = new MessageInfoGetDelegate(this.MessageInfoGet);
                 object[] args = new object[] { ODDServices.MessageGetById(this.MessageId) };
-                this.Invoke(delegate2, args);
+                this.Invoke(new MessageInfoGetDelegate(this.MessageInfoGet), args);
             }
             catch
             {
@@ -264,18 +261,15 @@ namespace ODD
         {
             try
             {
-                MethodInvoker method = new MethodInvoker(this.ShowLoadingForm);
-                this.BeginInvoke(method);
-                myDelegate delegate2 = new myDelegate(this.WebNameInit);
+                this.BeginInvoke(new MethodInvoker(this.ShowLoadingForm));
                 object[] parameters = new object[] { Users.UserWebGetByUserId() };
-                this.BeginInvoke(delegate2, parameters);
+                this.BeginInvoke(new myDelegate(this.WebNameInit), parameters);
             }
             catch
             {
                 if (this.IsHandleCreated)
                 {
-                    MethodInvoker invoker2 = new MethodInvoker(this.HideLoadingForm);
-                    this.BeginInvoke(invoker2);
+                    this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
                     this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("无法响应,请检查网络或与供应商联系!"); }));
                 }
             }
@@ -295,8 +289,7 @@ namespace ODD
             }
             else
             {
-                MethodInvoker method = new MethodInvoker(this.HideLoadingForm);
-                this.BeginInvoke(method);
+                this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
             }
         }
 
