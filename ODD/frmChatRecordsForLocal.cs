@@ -66,18 +66,15 @@ namespace ODD
         {
             try
             {
-                MethodInvoker showLoadingFormMethod  = new MethodInvoker(ShowLoadingForm);
-                this.BeginInvoke(showLoadingFormMethod);
+                this.BeginInvoke(new MethodInvoker(ShowLoadingForm));
                 this.Invoke(new ChatRecordDelegate(ChatRecordsInit), new object[] { ODDServices.VisitorMemoGet()});
-                MethodInvoker hideLoadingForm = new MethodInvoker(HideLoadingForm);
-                this.BeginInvoke(hideLoadingForm);
+                this.BeginInvoke(new MethodInvoker(HideLoadingForm));
             }
             catch
             {
                 if (this.IsHandleCreated)
                 {
-                    MethodInvoker hideLoadingForm = new MethodInvoker(HideLoadingForm);
-                    this.BeginInvoke(hideLoadingForm);
+                    this.BeginInvoke(new MethodInvoker(HideLoadingForm));
                     this.BeginInvoke(new MethodInvoker(delegate { MessageShow.ShowMessage("客户列表获取失败，请重试！"); }));
                 }
             }
