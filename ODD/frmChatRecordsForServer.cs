@@ -74,7 +74,7 @@ namespace ODD
             try
             {
                 this.BeginInvoke(new MethodInvoker(this.ShowLoadingForm));
-                this.BeginInvoke(this.DelegateChatRecord, new object[] { ODD.Chatting.ChatGetList(this.ThisVisitorId, this.PageIndex, ref this.PageCount) });
+                this.BeginInvoke(this.DelegateChatRecord, new object[] { Chatting.ChatGetList(this.ThisVisitorId, this.PageIndex, ref this.PageCount) });
                 this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
             }
             catch
@@ -92,7 +92,7 @@ namespace ODD
             if (this.doc2 != null)
             {
                 this.doc2.body.innerHTML = "";
-                ODD.Chatting.ChatRecordsGet(o as IList<ODD.ODDWinService.ChatInfo>, this.doc2);
+                Chatting.ChatRecordsGet(o as IList<ODD.ODDWinService.ChatInfo>, this.doc2);
                 this.PageIndexSet();
             }
         }
@@ -110,7 +110,7 @@ namespace ODD
             try
             {
                 this.BeginInvoke(new MethodInvoker(this.ShowLoadingForm));
-                this.BeginInvoke(this.DelegateUsers, new object[] { ODD.ODDServices.VisitorMemoGet() });
+                this.BeginInvoke(this.DelegateUsers, new object[] { ODDServices.VisitorMemoGet() });
                 this.BeginInvoke(new MethodInvoker(this.HideLoadingForm));
             }
             catch

@@ -1002,8 +1002,8 @@ namespace ODD
 
         private void StyleSet()
         {
-            ODD.StyleControls.StyleForm(this);
-            ODD.StyleControls.StyleButton(new Button[] { this.btnDeleteRecords, this.btnReferRecords });
+            StyleControls.StyleForm(this);
+            StyleControls.StyleButton(new Button[] { this.btnDeleteRecords, this.btnReferRecords });
         }
 
         private delegate void MessageDelegate();
