@@ -124,20 +124,20 @@ namespace ODD
                     String filename = Globals.AppPath + "/XmlFiles/ChatRecords/" + chatToId.ToString() + "CharRecords.xml";
                     XmlDocument xd = XmlProvider.GetInstance().XmlDocIni(filename, true);
                     XmlNode xnParent = null;
-                    XmlNode xn1 = null;
+                    XmlNode xnRecords = null;
                     xnParent = xd.SelectSingleNode("XmlRoot");
                     if (!xnParent.HasChildNodes)
                     {
                         xnParent.AppendChild(xd.CreateNode(XmlNodeType.Element, "", "CharRecords", ""));
                     }
-                    xn1 = xnParent.SelectSingleNode("CharRecords");
+                    xnRecords = xnParent.SelectSingleNode("CharRecords");
                     XmlElement xn = xd.CreateElement("Record");
                     xn.SetAttribute("RecordType", chatType.ToString());
                     xn.SetAttribute("CharFrom", chatFrom.ToString());
                     xn.SetAttribute("CharTo", chatTo.ToString());
                     xn.SetAttribute("CharDateTime", chatDateTime);
                     xn.SetAttribute("CharMessage", chatMessage);
-                    xn1.InsertBefore(xn, xn1.FirstChild);
+                    xnRecords.InsertBefore(xn, xnRecords.FirstChild);
                     //文档保存
                     xd.Save(filename);
                 }
