@@ -221,8 +221,7 @@ namespace ODD
         {
             try
             {
-                myDelegate myDelegate3 = new myDelegate(this.CreateFaceMenus);
-                Invoke(myDelegate3, new object[] { ODDServices.FaceGet() });
+                Invoke(new myDelegate(this.CreateFaceMenus), new object[] { ODDServices.FaceGet() });
             }
             catch { }
         }
@@ -269,8 +268,7 @@ namespace ODD
         {
             try
             {
-                myDelegate myDelegate = new myDelegate(this.ChatGet);
-                Invoke(myDelegate, new object[] { ODDServices.ChatGet(ThisVisitorId) });
+                Invoke(new myDelegate(this.ChatGet), new object[] { ODDServices.ChatGet(ThisVisitorId) });
             }
             catch
             {
