@@ -36,12 +36,12 @@ namespace ODD
                 try
                 {
                     DataRow drNew = dataTable.NewRow();
-                    XmlElement mytest = (XmlElement)nodeList[i];
-                    drNew["UserName"] = mytest.Attributes[0].Value;
-                    drNew["Password"] = mytest.Attributes[1].Value.Length == 0 ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(mytest.Attributes[1].Value), null, DataProtectionScope.CurrentUser));
-                    drNew["RememberPassword"] = Convert.ToBoolean(mytest.Attributes[2].Value);
-                    drNew["HideLogin"] = Convert.ToBoolean(mytest.Attributes[3].Value);
-                    drNew["RecordSaveType"] = Convert.ToInt16(mytest.Attributes[4].Value);
+                    XmlElement xe = (XmlElement)nodeList[i];
+                    drNew["UserName"] = xe.Attributes[0].Value;
+                    drNew["Password"] = xe.Attributes[1].Value.Length == 0 ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(xe.Attributes[1].Value), null, DataProtectionScope.CurrentUser));
+                    drNew["RememberPassword"] = Convert.ToBoolean(xe.Attributes[2].Value);
+                    drNew["HideLogin"] = Convert.ToBoolean(xe.Attributes[3].Value);
+                    drNew["RecordSaveType"] = Convert.ToInt16(xe.Attributes[4].Value);
                     dataTable.Rows.Add(drNew);
                 }
                 catch 
