@@ -54,21 +54,17 @@ namespace ODD
         {
             try
             {
-                MethodInvoker ShowLoading = ShowLoadingForm;
-                BeginInvoke(ShowLoading);
+                BeginInvoke(new MethodInvoker(ShowLoadingForm));
 
-                myDelegate d = WebNameGetInit;
-                BeginInvoke(d, Users.UserWebGetByUserId());
+                BeginInvoke(new myDelegate(WebNameGetInit), Users.UserWebGetByUserId());
 
-                MethodInvoker HideLoading = HideLoadingForm;
-                BeginInvoke(HideLoading);
+                BeginInvoke(new MethodInvoker(HideLoadingForm));
             }
             catch
             {
                 if (IsHandleCreated)
                 {
-                    MethodInvoker HideLoading = HideLoadingForm;
-                    BeginInvoke(HideLoading);
+                    BeginInvoke(new MethodInvoker(HideLoadingForm));
                 }
             }
         }
@@ -108,11 +104,9 @@ namespace ODD
         {
             try
             {
-                MethodInvoker ShowLoading = ShowLoadingForm;
-                BeginInvoke(ShowLoading);
+                BeginInvoke(new MethodInvoker(ShowLoadingForm));
 
-                MethodInvoker HideLoading = HideLoadingForm;
-                BeginInvoke(HideLoading);
+                BeginInvoke(new MethodInvoker(HideLoadingForm));
             }
             catch
             {
