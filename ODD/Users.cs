@@ -40,7 +40,7 @@ namespace ODD
         /// <returns></returns>
         public static DataTable UserGetMuilt(int WebId)
         {
-            return Service.UserGet(ConfigInfo.Ticket, Convert.ToInt32(ConfigInfo.UserId), WebId, true);
+            return Service.UserGet(ConfigInfo.Ticket, ConfigInfo.UserId, WebId, true);
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace ODD
             bool isReading, bool isEnable)
         {
             return Service.UserCreate(ConfigInfo.Ticket, userName, password, nickName,
-                Convert.ToInt32(ConfigInfo.UserId), isReading, isEnable, false);
+                ConfigInfo.UserId, isReading, isEnable, false);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace ODD
         public static DataTable GetUserById(bool isInit)
         {
             int internetState;
-            return Service.GetUserById(ConfigInfo.Ticket, Convert.ToInt32(ConfigInfo.UserId), ConfigInfo.Mac, isInit, out internetState);
+            return Service.GetUserById(ConfigInfo.Ticket, ConfigInfo.UserId, ConfigInfo.Mac, isInit, out internetState);
         }
 
         /// <summary>
